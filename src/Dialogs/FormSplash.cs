@@ -1,0 +1,233 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Dorlenia.Options;
+using Dorlenia.Properties;
+
+namespace Dorlenia.Dialogs
+{
+    public class FormSplash : Form
+    {
+        private IContainer components;
+        private Timer timerClose;
+        private ProgressBar progressBarLoading;
+        private BackgroundWorker backgroundWorkerLoading;
+        public ArrayList queue = new ArrayList();
+
+        public FormSplash()
+        {
+            this.InitializeComponent();
+        }
+
+        private void backgroundWorkerLoading_DoWork(object sender, DoWorkEventArgs e)
+        {
+            Directories.current = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\') + 1);
+            Directories.download = Directories.current + Settings.Default.DownloadFolder + @"\";
+            Directories.queue = Directories.current + Settings.Default.QueueFolder + @"\";
+            Directories.finished = Directories.current + Settings.Default.FinishedFolder + @"\";
+            Directories.deleted = Directories.current + Settings.Default.DeletedFolder + @"\";
+            Directories.account = Directories.current + Settings.Default.AccountFolder + @"\";
+            Directories.contact = Directories.current + Settings.Default.ContactFolder + @"\";
+
+            try
+            {
+                if (!Directory.Exists(Directories.download))
+                {
+                    Directory.CreateDirectory(Directories.download);
+                }
+
+                if (!Directory.Exists(Directories.queue))
+                {
+                    Directory.CreateDirectory(Directories.queue);
+                }
+
+                if (!Directory.Exists(Directories.finished))
+                {
+                    Directory.CreateDirectory(Directories.finished);
+                }
+
+                if (!Directory.Exists(Directories.deleted))
+                {
+                    Directory.CreateDirectory(Directories.deleted);
+                }
+
+                if (!Directory.Exists(Directories.account))
+                {
+                    Directory.CreateDirectory(Directories.account);
+                }
+
+                if (!Directory.Exists(Directories.contact))
+                {
+                    Directory.CreateDirectory(Directories.contact);
+                }
+            }
+            catch
+            {
+            }
+            int length = Directory.GetFiles(Directories.finished).Length + Directory.GetFiles(Directories.deleted).Length + Directory.GetFiles(Directories.account).Length + Directory.GetFiles(Directories.contact).Length + Directory.GetFiles(Directories.queue).Length;
+            int count = 0;
+            DirectoryInfo info = new DirectoryInfo(Directories.finished);
+            foreach (FileInfo info2 in info.GetFiles())
+            {
+                try
+                {
+                    FileStream stream = new FileStream(info2.FullName, FileMode.Open);
+                    XmlSerializer serializer = new XmlSerializer(typeof(MailInfo));
+                    MailInfo info3 = (MailInfo)serializer.Deserialize((Stream)stream);
+                    stream.Close();
+                    Lists.finished.Add(info3);
+                    this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
+                }
+                catch
+                {
+                }
+            }
+           
+            info = new DirectoryInfo(Directories.deleted);
+            foreach (FileInfo info4 in info.GetFiles())
+            {
+                try
+                {
+                    FileStream stream2 = new FileStream(info4.FullName, FileMode.Open);
+                    XmlSerializer serializer2 = new XmlSerializer(typeof(MailInfo));
+                    MailInfo info5 = (MailInfo)serializer2.Deserialize((Stream)stream2);
+                    stream2.Close();
+                    Lists.deleted.Add(info5);
+                    this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
+                }
+                catch
+                {
+                }
+            }
+            info = new DirectoryInfo(Directories.account);
+            foreach (FileInfo info6 in info.GetFiles())
+            {
+                try
+                {
+                    FileStream stream3 = new FileStream(info6.FullName, FileMode.Open);
+                    XmlSerializer serializer3 = new XmlSerializer(typeof(AccountInfo));
+                    AccountInfo info7 = (AccountInfo)serializer3.Deserialize(stream3);
+                    stream3.Close();
+                    Lists.account.Add(info7);
+                    this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
+                }
+                catch
+                {
+                }
+            }
+            info = new DirectoryInfo(Directories.contact);
+            foreach (FileInfo info8 in info.GetFiles())
+            {
+                try
+                {
+                    FileStream stream4 = new FileStream(info8.FullName, FileMode.Open);
+                    XmlSerializer serializer4 = new XmlSerializer(typeof(ContactInfo));
+                    ContactInfo info9 = (ContactInfo)serializer4.Deserialize((Stream)stream4);
+                    stream4.Close();
+                    Lists.contact.Add(info9);
+                    this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
+                }
+                catch
+                {
+                }
+            }
+            info = new DirectoryInfo(Directories.queue);
+            foreach (FileInfo info10 in info.GetFiles())
+            {
+                try
+                {
+                    FileStream stream5 = new FileStream(info10.FullName, FileMode.Open);
+                    XmlSerializer serializer5 = new XmlSerializer(typeof(MailItemInfo));
+                    MailItemInfo info11 = (MailItemInfo)serializer5.Deserialize(stream5);
+                    stream5.Close();
+                    queue.Add(info11);
+                    this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
+                }
+                catch
+                {
+                }
+            }
+        }
+
+        private void backgroundWorkerLoading_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            progressBarLoading.Value = e.ProgressPercentage;
+        }
+
+        private void backgroundWorkerLoading_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            base.Dispose();
+        }
+
+        private void FormSplash_Load(object sender, EventArgs e)
+        {
+            backgroundWorkerLoading.RunWorkerAsync();
+        }
+
+        private void timerClose_Tick(object sender, EventArgs e)
+        {
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new Container();
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(FormSplash));
+            this.timerClose = new Timer(this.components);
+            this.progressBarLoading = new ProgressBar();
+            this.backgroundWorkerLoading = new BackgroundWorker();
+            this.SuspendLayout();
+            // 
+            // timerClose
+            // 
+            this.timerClose.Enabled = true;
+            this.timerClose.Interval = 1000;
+            this.timerClose.Tick += new EventHandler(this.timerClose_Tick);
+            // 
+            // progressBarLoading
+            // 
+            this.progressBarLoading.Location = new Point(292, 472);
+            this.progressBarLoading.Name = "progressBarLoading";
+            this.progressBarLoading.Size = new Size(196, 10);
+            this.progressBarLoading.Style = ProgressBarStyle.Continuous;
+            this.progressBarLoading.TabIndex = 0;
+            // 
+            // backgroundWorkerLoading
+            // 
+            this.backgroundWorkerLoading.WorkerReportsProgress = true;
+            this.backgroundWorkerLoading.DoWork += new DoWorkEventHandler(this.backgroundWorkerLoading_DoWork);
+            this.backgroundWorkerLoading.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.backgroundWorkerLoading_RunWorkerCompleted);
+            this.backgroundWorkerLoading.ProgressChanged += new ProgressChangedEventHandler(this.backgroundWorkerLoading_ProgressChanged);
+            // 
+            // FormSplash
+            // 
+            this.AutoScaleDimensions = new SizeF(6F, 12F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.AutoValidate = AutoValidate.EnablePreventFocusChange;
+            this.BackgroundImage = Resources.Splash;
+            this.ClientSize = new Size(500, 505);
+            this.Controls.Add(this.progressBarLoading);
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.Icon = (Icon)resources.GetObject("$this.Icon");
+            this.Name = "FormSplash";
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "Dorlenia";
+            this.TopMost = true;
+            this.Load += new EventHandler(this.FormSplash_Load);
+            this.ResumeLayout(false);
+        }
+    }
+}

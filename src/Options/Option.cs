@@ -1,0 +1,123 @@
+using System.Collections;
+using System.Security.Cryptography;
+using System.Xml.Serialization;
+
+using Dorlenia.Controls.Notice;
+using Microsoft.Win32;
+
+namespace Dorlenia.Options
+{
+	/// <summary>
+	/// Holds a process-wide value shared through a static field; it starts empty until something
+	/// assigns it.
+	/// </summary>
+	internal class Password
+	{
+		public static string password = "";
+	}
+
+	/// <summary>
+	/// 版本信息
+	/// </summary>
+	public class UpdateInfo
+	{
+		/// <summary>
+		/// 最新版本
+		/// </summary>
+		public string latestVersion;
+		/// <summary>
+		/// 版本描述
+		/// </summary>
+		public string description;
+		/// <summary>
+		/// 下载地址
+		/// </summary>
+		public string downloadAddress;
+	}
+
+	/// <summary>
+	/// 邮件信息
+	/// </summary>
+	public class MailItemInfo : MailInfo
+	{
+		/// <summary>
+		/// 是否已经发送
+		/// </summary>
+		public MailStatus mailStatus;
+
+		/// <summary>
+		/// 空构造函数
+		/// </summary>
+		public MailItemInfo() : base()
+		{
+		}
+
+		/// <summary>
+		/// 依收件人、文件夹名称、文件地址、文件描述及发送情况创建邮件信息
+		/// </summary>
+		public MailItemInfo(string to , string folderName , string filePath , string fileDescription , MailStatus mailStatus) : base(to , folderName, filePath , fileDescription)
+		{
+			// The recipient, folder, file path and description are stored by the MailInfo base
+			// constructor.
+			this.mailStatus = mailStatus;
+		}
+	}
+
+	/// <summary>
+	/// 联系人信息
+	/// </summary>
+	public class ContactInfo
+	{
+		/// <summary>
+		/// 姓名
+		/// </summary>
+		public string name;
+		/// <summary>
+		/// 联系人电子邮件列表
+		/// </summary>
+		public ArrayList emails = new ArrayList();
+	}
+
+	/// <summary>
+	/// 发送帐户信息
+	/// </summary>
+	public class AccountInfo
+	{
+		/// <summary>
+		/// 名称
+		/// </summary>
+		public string name = "";
+		/// <summary>
+		/// 发送者电子邮件地址
+		/// </summary>
+		public string email = "";
+		/// <summary>
+		/// 发送服务器地址
+		/// </summary>
+		public string smtp = "";
+		/// <summary>
+		/// 发送服务器端口号
+		/// </summary>
+		public int port = 25;
+
+		/// <summary>
+		/// 空构造函数
+		/// </summary>
+		public AccountInfo()
+		{
+		}
+
+		/// <summary>
+		/// 依帐户名称、电子邮件地址、发送服务器地址及端口创建对象
+		/// </summary>
+		public AccountInfo(string name , string email , string smtp , int port)
+		{
+			// No checks are made here; the account panel validates these values before they are
+			// used.
+			this.name = name;
+			this.email = email;
+			this.smtp = smtp;
+			this.port = port;
+		}
+	}
+}
