@@ -56,7 +56,7 @@ namespace Dorlenia.Controls
                 }
                 else
                 {
-                    toolStripLabelFileName.Text = path.Substring(path.LastIndexOf("\\") + 1);
+                    toolStripLabelFileName.Text = path.Substring(path.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
                 }
             }
             catch

@@ -300,8 +300,8 @@ namespace Dorlenia.Dialogs
                 // becomes C:\Data\Photos.zip. The separator check keeps a root parent such as C:\
                 // from giving C:\\Photos.zip.
                 string fileName = Directory.GetParent(folderBrowserDialogAdd.SelectedPath).ToString() +
-                        (Directory.GetParent(folderBrowserDialogAdd.SelectedPath).ToString().EndsWith("\\") ? "" : "\\") +
-                        folderBrowserDialogAdd.SelectedPath.Substring(folderBrowserDialogAdd.SelectedPath.LastIndexOf("\\") + 1) + ".zip";
+                        (Directory.GetParent(folderBrowserDialogAdd.SelectedPath).ToString().EndsWith(System.IO.Path.DirectorySeparatorChar.ToString()) ? "" : System.IO.Path.DirectorySeparatorChar.ToString()) +
+                        folderBrowserDialogAdd.SelectedPath.Substring(folderBrowserDialogAdd.SelectedPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1) + ".zip";
                 if (!canAdd(fileName))
                 {
                     MessageBox.Show("文件 " + fileName + " 已经添加。", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

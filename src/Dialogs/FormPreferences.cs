@@ -804,12 +804,12 @@ namespace Dorlenia.Dialogs
                 Settings.Default.CurrentAccount = 0;
             }
             // Values go only into Settings.Default in memory; this method does not call Save.
-            Dispose();
+            Close();
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
 
         private void toolStripButtonClearAccounts_Click(object sender, EventArgs e)

@@ -25,13 +25,13 @@ namespace Dorlenia.Dialogs
 
         private void backgroundWorkerLoading_DoWork(object sender, DoWorkEventArgs e)
         {
-            Directories.current = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf('\\') + 1);
-            Directories.download = Directories.current + Settings.Default.DownloadFolder + @"\";
-            Directories.queue = Directories.current + Settings.Default.QueueFolder + @"\";
-            Directories.finished = Directories.current + Settings.Default.FinishedFolder + @"\";
-            Directories.deleted = Directories.current + Settings.Default.DeletedFolder + @"\";
-            Directories.account = Directories.current + Settings.Default.AccountFolder + @"\";
-            Directories.contact = Directories.current + Settings.Default.ContactFolder + @"\";
+            Directories.current = Application.ExecutablePath.Substring(0, Application.ExecutablePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
+            Directories.download = Directories.current + Settings.Default.DownloadFolder + System.IO.Path.DirectorySeparatorChar;
+            Directories.queue = Directories.current + Settings.Default.QueueFolder + System.IO.Path.DirectorySeparatorChar;
+            Directories.finished = Directories.current + Settings.Default.FinishedFolder + System.IO.Path.DirectorySeparatorChar;
+            Directories.deleted = Directories.current + Settings.Default.DeletedFolder + System.IO.Path.DirectorySeparatorChar;
+            Directories.account = Directories.current + Settings.Default.AccountFolder + System.IO.Path.DirectorySeparatorChar;
+            Directories.contact = Directories.current + Settings.Default.ContactFolder + System.IO.Path.DirectorySeparatorChar;
 
             try
             {
@@ -160,7 +160,7 @@ namespace Dorlenia.Dialogs
 
         private void backgroundWorkerLoading_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            base.Dispose();
+            base.Close();
         }
 
         private void FormSplash_Load(object sender, EventArgs e)

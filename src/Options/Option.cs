@@ -2,7 +2,6 @@ using System.Collections;
 using System.Security.Cryptography;
 using System.Xml.Serialization;
 
-using Dorlenia.Controls.Notice;
 using Microsoft.Win32;
 
 namespace Dorlenia.Options
@@ -14,6 +13,69 @@ namespace Dorlenia.Options
 	internal class Password
 	{
 		public static string password = "";
+	}
+
+	/// <summary>
+	/// 发送状态：停止发送，正在发送，发生错误，完成发送
+	/// </summary>
+	public enum MailStatus
+	{
+		Stop,
+		Start,
+		Error,
+		Finished
+	}
+
+	/// <summary>
+	/// 全局列表：发送帐户、联系人、已发送及已删除的邮件
+	/// </summary>
+	internal class Lists
+	{
+		public static ArrayList account = new ArrayList();
+		public static ArrayList contact = new ArrayList();
+		public static ArrayList finished = new ArrayList();
+		public static ArrayList deleted = new ArrayList();
+	}
+
+	/// <summary>
+	/// 邮件基本信息
+	/// </summary>
+	public class MailInfo
+	{
+		/// <summary>
+		/// 收件人
+		/// </summary>
+		public string to;
+		/// <summary>
+		/// 文件集名
+		/// </summary>
+		public string folderName;
+		/// <summary>
+		/// 文件地址
+		/// </summary>
+		public string filePath;
+		/// <summary>
+		/// 文件说明
+		/// </summary>
+		public string fileDescription;
+
+		/// <summary>
+		/// 空构造函数
+		/// </summary>
+		public MailInfo()
+		{
+		}
+
+		/// <summary>
+		/// 依收件人、文件夹名称、文件地址及文件描述创建邮件信息
+		/// </summary>
+		public MailInfo(string to , string folderName , string filePath , string fileDescription)
+		{
+			this.to = to;
+			this.folderName = folderName;
+			this.filePath = filePath;
+			this.fileDescription = fileDescription;
+		}
 	}
 
 	/// <summary>
