@@ -340,7 +340,7 @@ namespace Dorlenia
         #region private void toolStripMenuItemExit_Click(object sender, EventArgs e)
         private void toolStripMenuItemExit_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            this.Close();
         }
         #endregion
 
@@ -630,7 +630,7 @@ namespace Dorlenia
 
         private void toolStripMenuItemCheckForUpdates_Click(object sender, EventArgs e)
         {
-            new FormCheckForUpdates().ShowDialog();
+            if (new FormCheckForUpdates().ShowDialog() == DialogResult.Abort) this.Close();
         }
 
         private void comboBoxAccount_DropDown(object sender, EventArgs e)

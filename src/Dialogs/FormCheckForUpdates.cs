@@ -88,7 +88,7 @@ namespace Dorlenia.Dialogs
                 {
                     ProcessStartInfo startInfo = new ProcessStartInfo(Directories.current + Settings.Default.UpdateSetupName);
                     Process.Start(startInfo);
-                    Application.Exit();
+                    this.DialogResult = DialogResult.Abort;
                 }
                 catch (Exception exception)
                 {

@@ -1,0 +1,65 @@
+using System.IO;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Dorlenia.Dialogs;
+using Dorlenia.Options;
+using Dorlenia.Properties;
+using Xunit;
+
+namespace Dorlenia.Tests
+{
+    public class StartTests
+    {
+        public StartTests()
+        {
+            Ui.Reset();
+        }
+
+        static void save<T>(string folder, T item)
+        {
+            Directory.CreateDirectory(Ui.Folder + folder);
+            using (StreamWriter sw = new StreamWriter(Ui.Folder + folder + Path.DirectorySeparatorChar + "0.xml"))
+            {
+                new XmlSerializer(typeof(T)).Serialize(sw, item);
+            }
+        }
+
+        [Fact]
+        public void SavedFilesOfEachKindAreLoadedAtStart()
+        {
+            save("Account", new AccountInfo("home", "me@localhost", "localhost", 2526));
+            ContactInfo contact = new ContactInfo();
+            contact.name = "Ann";
+            contact.emails.Add("ann@localhost");
+            save("Contact", contact);
+            save("Finished", new MailInfo("a@localhost", "sent", "/tmp/a.txt", "d"));
+            save("Deleted", new MailInfo("b@localhost", "gone", "http://localhost/b.txt", "d"));
+            save("Queue", new MailItemInfo("c@localhost", "queued", "/tmp/c.txt", "d", MailStatus.Stop));
+
+            FormMain main = Ui.StartMain();
+
+            Assert.Equal("localhost", ((AccountInfo)Lists.account[0]).smtp);
+            Assert.Equal("Ann", ((ContactInfo)Lists.contact[0]).name);
+            Assert.Equal("sent", ((MailInfo)Lists.finished[0]).folderName);
+            Assert.Equal("gone", ((MailInfo)Lists.deleted[0]).folderName);
+            FlowLayoutPanel queue = Ui.Get<FlowLayoutPanel>(main, "flowLayoutPanelQueue");
+            Assert.Equal("/tmp/c.txt", ((Controls.MailItem)queue.Controls[0]).Path);
+            Assert.Equal("me@localhost<home>", Ui.Get<ComboBox>(main, "comboBoxAccount").Text);
+            Assert.Empty(Ui.Messages);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void FirstStartWelcomesAndOpensThePreferences()
+        {
+            bool preferences = false;
+            FormMain main = Ui.StartMain(Ui.Ok, f => { preferences = f is FormPreferences; Ui.Click(f, "buttonCancel"); });
+
+            Assert.Contains("欢迎使用", Ui.Messages[0]);
+            Assert.True(preferences);
+            Assert.True(main.Enabled);
+            Assert.True(Directory.Exists(Ui.Folder + Settings.Default.QueueFolder));
+            main.Dispose();
+        }
+    }
+}
