@@ -10,6 +10,6 @@ if [ -n "$need" ]; then
   apt-get update
   DEBIAN_FRONTEND=noninteractive apt-get install -y $need
 fi
-dotnet build tests/Dorlenia.Tests -nologo -v q
+dotnet build tests/Dorlenia.Tests -nologo -v q -clp:ErrorsOnly
 cd tests/Dorlenia.Tests/bin/Debug/net48
 xvfb-run -a mono xunit.console.exe Dorlenia.Tests.dll -parallel none -noappdomain

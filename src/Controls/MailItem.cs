@@ -156,13 +156,16 @@ namespace Dorlenia.Controls
         }
 
         /// <summary>
-        /// This handler runs for cancelled and failed downloads too, since the event arguments are
-        /// not checked, so send is attempted on whatever file exists at the target path.
+        /// 下载被停止时保持停止状态，下载失败时显示错误，只有下载成功才发送
         /// </summary>
         void downloadClient_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
             try
             {
+                if (e.Cancelled)
+                    return;
+                if (e.Error != null)
+                    throw e.Error;
                 send(itemInfo.to, itemInfo.folderName, itemInfo.fileDescription, Directories.download + toolStripLabelFileName.Text);
             }
             catch (System.Exception ex)
@@ -177,9 +180,14 @@ namespace Dorlenia.Controls
         {
             try
             {
-                // An Error status set during the send is kept, so a failed item is not reported as
-                // finished.
-                if (Status != MailStatus.Error)
+                // 发送失败时显示错误并保留在队列中，被停止时保持停止状态
+                if (e.Error != null)
+                {
+                    MessageBox.Show("发送 " + toolStripLabelFileName.Text + " 时发生错误。\n详细信息：" + e.Error.Message,
+                        Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Status = MailStatus.Error;
+                }
+                else if (!e.Cancelled && Status != MailStatus.Error)
                 {
                     Status = MailStatus.Finished;
                 }
@@ -227,6 +235,7 @@ namespace Dorlenia.Controls
                             return;
                         }
                         panelSendingStatus.Visible = true;
+                        itemInfo.mailStatus = value;
                         sendingControl();
                     }
                     else
@@ -269,17 +278,13 @@ namespace Dorlenia.Controls
                         panelSendingStatus.Visible = false;
                         progressBarSendingStatus.Value = 0;
                         progressBarSendingStatus.Style = ProgressBarStyle.Continuous;
-
-                        // Start never reaches this assignment, so itemInfo.mailStatus stays at its
-                        // old value while sending. SendCompleted therefore sees the pre-start
-                        // status and moves it to Finished unless it was Error.
                         itemInfo.mailStatus = value;
                     }
                     //设置发送按钮图标
-                    toolStripDropDownButtonChangeStatus.Image = imageListStatus.Images[(int)value];
+                    toolStripDropDownButtonChangeStatus.Image = imageListStatus.Images[(int)itemInfo.mailStatus];
                     // statusText and imageListStatus are both indexed by the enum value, so the
                     // order Stop, Start, Error, Finished must stay in step with MailStatus.
-                    toolStripLabelStatus.Text = statusText[(int)value];
+                    toolStripLabelStatus.Text = statusText[(int)itemInfo.mailStatus];
                 }
             }
         }

@@ -53,8 +53,11 @@ namespace Dorlenia.Tests
             HashSet<Form> handled = new HashSet<Form>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
+            bool busy = false;
             timer.Tick += (s, e) =>
             {
+                // 处理方法执行期间出现的对话框由处理方法里嵌套的Run回答
+                if (busy) return;
                 Form top = null;
                 foreach (Form f in Application.OpenForms)
                 {
@@ -64,7 +67,15 @@ namespace Dorlenia.Tests
                 handled.Add(top);
                 FieldInfo text = top.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (text != null) Messages.Add((string)text.GetValue(top));
-                (queue.Count > 0 ? queue.Dequeue() : Ok)(top);
+                busy = true;
+                try
+                {
+                    (queue.Count > 0 ? queue.Dequeue() : Ok)(top);
+                }
+                finally
+                {
+                    busy = false;
+                }
             };
             timer.Start();
             try
