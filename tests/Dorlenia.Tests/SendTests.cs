@@ -93,8 +93,8 @@ namespace Dorlenia.Tests
         public void FailedSendShowsTheErrorAndStaysQueued()
         {
             ((AccountInfo)Lists.account[0]).port = 2599;
-            File.WriteAllText(Servers.Files + "report.txt", "report body");
-            MailItem item = queued(Servers.Files + "report.txt");
+            File.WriteAllText(Servers.Files + "failed.txt", "report body");
+            MailItem item = queued(Servers.Files + "failed.txt");
 
             Ui.Run(() =>
             {
@@ -104,7 +104,7 @@ namespace Dorlenia.Tests
 
             Assert.Equal(MailStatus.Error, item.Status);
             Assert.Equal("发生错误", Ui.Get<ToolStripLabel>(item, "toolStripLabelStatus").Text);
-            Assert.Contains("发送 report.txt 时发生错误", Ui.Messages.Single());
+            Assert.Contains("发送 failed.txt 时发生错误", Ui.Messages.Single());
             Assert.Empty(Lists.finished);
             Assert.Same(item, queue.Controls[0]);
         }
@@ -130,8 +130,8 @@ namespace Dorlenia.Tests
         [Fact]
         public void StartingTwiceSendsOneMail()
         {
-            File.WriteAllText(Servers.Files + "report.txt", "report body");
-            MailItem item = queued(Servers.Files + "report.txt");
+            File.WriteAllText(Servers.Files + "twice.txt", "report body");
+            MailItem item = queued(Servers.Files + "twice.txt");
 
             Ui.Click(item, "toolStripMenuItemStartSending");
             Ui.Click(item, "toolStripButtonStartSending");

@@ -1,0 +1,157 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Dorlenia.Controls;
+using Dorlenia.Dialogs;
+using Dorlenia.Options;
+using Dorlenia.Properties;
+using Xunit;
+
+namespace Dorlenia.Tests
+{
+    /// <summary>
+    /// 主窗体：退出时保存及再次启动时恢复、托盘、检查更新、关于及网页链接
+    /// </summary>
+    public class MainTests : IDisposable
+    {
+        readonly FormMain main;
+
+        public MainTests()
+        {
+            Ui.Reset();
+            Servers.Start();
+            Lists.account.Add(new AccountInfo("home", "me@localhost", "localhost", Servers.SmtpPort));
+            main = Ui.StartMain();
+        }
+
+        public void Dispose()
+        {
+            main.Dispose();
+        }
+
+        static string file(string folder)
+        {
+            return Ui.Folder + folder + Path.DirectorySeparatorChar + "0.xml";
+        }
+
+        [Fact]
+        public void ExitSavesEverythingAndTheNextStartRestoresIt()
+        {
+            ContactInfo contact = new ContactInfo();
+            contact.name = "Ann";
+            contact.emails.Add("ann@localhost");
+            Lists.contact.Add(contact);
+            Lists.finished.Add(new MailInfo("a@localhost", "sent", "/tmp/a.txt", "d"));
+            Lists.deleted.Add(new MailInfo("b@localhost", "gone", "/tmp/b.txt", "d"));
+            Ui.Get<FlowLayoutPanel>(main, "flowLayoutPanelQueue").Controls.Add(new MailItem(MailStatus.Stop, "c@localhost", "queued", "/tmp/c.txt", "d"));
+            File.WriteAllText(Ui.Folder + "Download" + Path.DirectorySeparatorChar + "old.txt", "x");
+            main.Location = new Point(40, 30);
+
+            Ui.Click(main, "toolStripMenuItemExit");
+
+            Assert.True(main.IsDisposed);
+            Assert.Empty(Directory.GetFiles(Ui.Folder + "Download"));
+            Assert.Equal("queued", ((MailItemInfo)new XmlSerializer(typeof(MailItemInfo)).Deserialize(new StringReader(File.ReadAllText(file("Queue"))))).folderName);
+            foreach (string folder in new[] { "Finished", "Deleted", "Account", "Contact" }) Assert.True(File.Exists(file(folder)), folder);
+
+            Lists.account.Clear();
+            Lists.contact.Clear();
+            Lists.finished.Clear();
+            Lists.deleted.Clear();
+            Settings.Default.Reload();
+            FormMain again = Ui.StartMain();
+            Assert.Equal(new Point(40, 30), again.Location);
+            Assert.Equal("Ann", ((ContactInfo)Lists.contact[0]).name);
+            Assert.Equal("gone", ((MailInfo)Lists.deleted[0]).folderName);
+            Assert.Equal("/tmp/c.txt", ((MailItem)Ui.Get<FlowLayoutPanel>(again, "flowLayoutPanelQueue").Controls[0]).Path);
+            again.Dispose();
+        }
+
+        [Fact]
+        public void TrayShowsAndHidesAndMinimizingHides()
+        {
+            Ui.Click(main, "toolStripMenuItemShowOrHide");
+            Assert.False(main.Visible);
+            Ui.Call(main, "notifyIconMain_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+            Assert.True(main.Visible);
+            Assert.Equal(FormWindowState.Normal, main.WindowState);
+
+            main.WindowState = FormWindowState.Minimized;
+            Assert.True(Ui.WaitFor(() => !main.Visible));
+        }
+
+        [Fact]
+        public void TrayMenuClearsTheQueueLikeTheMainMenu()
+        {
+            Ui.Get<FlowLayoutPanel>(main, "flowLayoutPanelQueue").Controls.Add(new MailItem(MailStatus.Stop, "c@localhost", "queued", "/tmp/c.txt", "d"));
+            Ui.Run(() => Ui.Click(main, "toolStripMenuItemClearC"), Ui.Yes);
+
+            Assert.Empty(Ui.Get<FlowLayoutPanel>(main, "flowLayoutPanelQueue").Controls);
+            Assert.Equal("queued", ((MailInfo)Lists.deleted.Cast<MailInfo>().Single()).folderName);
+        }
+
+        [Fact]
+        public void NewerVersionIsDownloadedAndStartedAndTheProgramExits()
+        {
+            Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", "webkit");
+            File.Delete(Ui.Folder + "Setup.exe.log");
+            Ui.Run(() => Ui.Click(main, "toolStripMenuItemCheckForUpdates"), f => { }, Ui.Yes, Ui.Yes);
+
+            Assert.StartsWith("发现新版本：9.0.0.0", Ui.Messages[0]);
+            Assert.True(Ui.WaitFor(() => File.Exists(Ui.Folder + "Setup.exe.log")));
+            Assert.True(main.IsDisposed);
+            Assert.True(File.Exists(file("Account")));
+        }
+
+        [Fact]
+        public void SameVersionIsTheLatest()
+        {
+            Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", "webkit");
+            File.WriteAllText(Servers.Files + "Update.xml", "<UpdateInfo><latestVersion>" + Application.ProductVersion + "</latestVersion></UpdateInfo>");
+            Settings.Default["UpdateAddress"] = "http://localhost:8766/Update.xml";
+            Form updates = null;
+            Ui.Run(() => Ui.Click(main, "toolStripMenuItemCheckForUpdatesM"), f => updates = f, f =>
+            {
+                Ui.Ok(f);
+                updates.BeginInvoke(new MethodInvoker(updates.Close));
+            });
+
+            Assert.Equal(new[] { "当前已经是最新版本。" }, Ui.Messages);
+            Assert.False(main.IsDisposed);
+        }
+
+        [Fact]
+        public void AboutShowsNameAndVersion()
+        {
+            string name = null, version = null;
+            Ui.Run(() => Ui.Click(main, "toolStripMenuItemAboutDorleniaM"), f =>
+            {
+                name = Ui.Get<Label>(f, "labelProductName").Text;
+                version = Ui.Get<Label>(f, "labelVersion").Text;
+                Ui.Click(f, "buttonDone");
+            });
+
+            Assert.Equal(Application.ProductName, name);
+            Assert.Equal("版本 " + Application.ProductVersion, version);
+        }
+
+        [Fact]
+        public void WebLinksAreHandedToTheBrowser()
+        {
+            string log = Ui.Folder + "iexplore.log";
+            File.Delete(log);
+            Environment.SetEnvironmentVariable("IEXPLORE_LOG", log);
+            Environment.SetEnvironmentVariable("PATH", Servers.Stubs + ":" + Environment.GetEnvironmentVariable("PATH"));
+            foreach (string item in new[] { "toolStripMenuItemDorlenia", "toolStripMenuItemIxvaro", "toolStripMenuItemObdeza", "toolStripMenuItemDonationM" })
+            {
+                Ui.Click(main, item);
+            }
+
+            Assert.True(Ui.WaitFor(() => File.Exists(log) && File.ReadAllLines(log).Length == 4));
+            Assert.Equal(new[] { Settings.Default.Dorlenia, Settings.Default.IxvaRo, Settings.Default.ObdeZa, Settings.Default.Donation }.OrderBy(s => s), File.ReadAllLines(log).OrderBy(s => s));
+        }
+    }
+}
