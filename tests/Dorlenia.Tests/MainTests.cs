@@ -112,11 +112,17 @@ namespace Dorlenia.Tests
             Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", "webkit");
             File.WriteAllText(Servers.Files + "Update.xml", "<UpdateInfo><latestVersion>" + Application.ProductVersion + "</latestVersion></UpdateInfo>");
             Settings.Default["UpdateAddress"] = "http://localhost:8766/Update.xml";
-            Form updates = null;
-            Ui.Run(() => Ui.Click(main, "toolStripMenuItemCheckForUpdatesM"), f => updates = f, f =>
+            Ui.Run(() => Ui.Click(main, "toolStripMenuItemCheckForUpdatesM"), f =>
             {
-                Ui.Ok(f);
-                updates.BeginInvoke(new MethodInvoker(updates.Close));
+                // 回答消息框后状态变为“完成”，再关闭检查更新窗口
+                Timer done = new Timer();
+                done.Tick += (s, e) =>
+                {
+                    if (Ui.Get<Label>(f, "labelStatus").Text != "完成") return;
+                    done.Dispose();
+                    f.Close();
+                };
+                done.Start();
             });
 
             Assert.Equal(new[] { "当前已经是最新版本。" }, Ui.Messages);

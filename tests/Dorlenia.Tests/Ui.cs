@@ -16,6 +16,8 @@ namespace Dorlenia.Tests
     internal static class Ui
     {
         public static readonly List<string> Messages = new List<string>();
+        static readonly HashSet<Form> handled = new HashSet<Form>();
+        static readonly HashSet<Form> seen = new HashSet<Form>();
 
         public static readonly Action<Form> Ok = f => f.DialogResult = DialogResult.OK;
         public static readonly Action<Form> Yes = f => f.DialogResult = DialogResult.Yes;
@@ -45,12 +47,11 @@ namespace Dorlenia.Tests
         }
 
         /// <summary>
-        /// 执行act；期间出现的每个模态窗体（启动画面除外）依次交给下一个处理方法，没有处理方法时按[确定]关闭
+        /// 执行act；期间出现的每个模态窗体（启动画面除外）按出现的先后交给下一个处理方法，没有处理方法时按[确定]关闭
         /// </summary>
         public static void Run(Action act, params Action<Form>[] handlers)
         {
             Queue<Action<Form>> queue = new Queue<Action<Form>>(handlers);
-            HashSet<Form> handled = new HashSet<Form>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
             bool busy = false;
@@ -61,7 +62,8 @@ namespace Dorlenia.Tests
                 Form top = null;
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f.Modal && f.Visible && !(f is FormSplash) && !handled.Contains(f)) top = f;
+                    if (f.Modal) seen.Add(f);
+                    if (f.Modal && f.Visible && !(f is FormSplash) && !handled.Contains(f) && top == null) top = f;
                 }
                 if (top == null) return;
                 handled.Add(top);
@@ -85,6 +87,13 @@ namespace Dorlenia.Tests
             finally
             {
                 timer.Dispose();
+                // 关闭后未释放的对话框在这里释放，免得进程退出时由终结器在图形接口关闭后释放
+                foreach (Form f in new List<Form>(seen))
+                {
+                    if (f.Visible) continue;
+                    seen.Remove(f);
+                    f.Dispose();
+                }
             }
         }
 
