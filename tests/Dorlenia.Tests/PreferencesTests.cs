@@ -108,5 +108,35 @@ namespace Dorlenia.Tests
             Assert.Equal(new[] { "请输入监视文件夹路径。", "请输入默认的收件人地址。", "请输入收件人地址。", "输入的收件人地址有错误。", "输入的收件人地址有错误。" }, Ui.Messages);
             Assert.False(Settings.Default.Watch);
         }
+
+        [Fact]
+        public void NewMatchingFileInTheWatchedFolderIsQueuedWithTheWatchPropertiesAndSent()
+        {
+            string folder = Servers.Files + "watched";
+            if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            Directory.CreateDirectory(folder);
+            Ui.Get<TextBox>(main, "textBoxPassword").Text = "secret";
+            Ui.Run(() => Ui.Click(main, "toolStripButtonPreferences"), f =>
+            {
+                Ui.Get<CheckBox>(f, "checkBoxWatch").Checked = true;
+                set(f, "textBoxWatchingFolder", folder);
+                set(f, "textBoxWatchingFilter", "*.txt");
+                set(f, "comboBoxTo", "you@localhost");
+                set(f, "textBoxFolderName", "watched");
+                set(f, "textBoxDesrciption", "auto");
+                Ui.Click(f, "buttonDone");
+            });
+            Ui.WaitFor(() => false, 500);
+            File.WriteAllText(folder + "/skip.bin", "x");
+            File.WriteAllText(folder + "/new.txt", "x");
+
+            Ui.Run(() => Ui.WaitFor(() => Lists.finished.Count == 1));
+            Ui.WaitFor(() => false, 500);
+            MailInfo sent = (MailInfo)Lists.finished.Cast<MailInfo>().Single();
+            Assert.Equal(folder + "/new.txt", sent.filePath);
+            Assert.Equal("watched", sent.folderName);
+            Assert.Empty(Ui.Get<FlowLayoutPanel>(main, "flowLayoutPanelQueue").Controls);
+            Assert.Empty(Ui.Messages);
+        }
     }
 }
