@@ -294,6 +294,9 @@ namespace Dorlenia
         #region private void FormMain_SizeChanged(object sender, EventArgs e)
         private void FormMain_SizeChanged(object sender, EventArgs e)
         {
+            // Mono scales the form to its own font inside InitializeComponent; that size is not the
+            // user's and must not replace the saved one.
+            if (!this.Created) return;
             Properties.Settings.Default.Maximum = this.WindowState == FormWindowState.Maximized;
             if (this.WindowState == FormWindowState.Maximized)
             {

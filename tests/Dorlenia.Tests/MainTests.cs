@@ -48,6 +48,7 @@ namespace Dorlenia.Tests
             Lists.deleted.Add(new MailInfo("b@localhost", "gone", "/tmp/b.txt", "d"));
             Ui.Get<FlowLayoutPanel>(main, "flowLayoutPanelQueue").Controls.Add(new MailItem(MailStatus.Stop, "c@localhost", "queued", "/tmp/c.txt", "d"));
             File.WriteAllText(Ui.Folder + "Download" + Path.DirectorySeparatorChar + "old.txt", "x");
+            main.Size = new Size(600, 500);
             main.Location = new Point(40, 30);
 
             Ui.Click(main, "toolStripMenuItemExit");
@@ -63,6 +64,7 @@ namespace Dorlenia.Tests
             Lists.deleted.Clear();
             Settings.Default.Reload();
             FormMain again = Ui.StartMain();
+            Assert.Equal(new Size(600, 500), again.Size);
             Assert.Equal(new Point(40, 30), again.Location);
             Assert.Equal("Ann", ((ContactInfo)Lists.contact[0]).name);
             Assert.Equal("gone", ((MailInfo)Lists.deleted[0]).folderName);
