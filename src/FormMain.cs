@@ -95,10 +95,12 @@ namespace Dorlenia
                 fileSystemWatcherAutoSend.Path = Properties.Settings.Default.WatchingFolder;
             }
             // Size and location are restored before maximizing, so un-maximizing returns to the
-            // saved normal bounds.
+            // saved normal bounds. Setting the size raises SizeChanged, which overwrites Maximum,
+            // so the flag is read first.
+            bool maximum = Properties.Settings.Default.Maximum;
             Size = new Size(Properties.Settings.Default.Width, Properties.Settings.Default.Height);
             Location = new Point(Properties.Settings.Default.StartX, Properties.Settings.Default.StartY);
-            if (Properties.Settings.Default.Maximum)
+            if (maximum)
             {
                 WindowState = FormWindowState.Maximized;
             }
@@ -305,8 +307,9 @@ namespace Dorlenia
             else if (this.WindowState == FormWindowState.Minimized)
             {
                 // Minimizing hides the window entirely, leaving only the tray icon.
-                // lastWindowState is not updated here, so showOrHide restores the state the window
-                // had before it was minimized.
+                // The window is put back in the state it had before it was minimized, so showing it
+                // again brings it back in that state and not minimized.
+                this.WindowState = this.lastWindowState;
                 this.Visible = false;
             }
             else

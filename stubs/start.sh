@@ -15,4 +15,4 @@ cp "$root/stubs/mono-webkit/bin/Debug/net48/mono-webkit.dll" "$app/"
 trap 'kill $(jobs -p) 2>/dev/null' EXIT
 export PATH=$root/stubs:$PATH MONO_BROWSER_ENGINE=webkit IEXPLORE_LOG=$run/iexplore.log
 cd "$app"
-if [ -n "${DISPLAY:-}" ]; then mono Dorlenia.exe; else xvfb-run -a sh -c 'openbox >/dev/null 2>&1 & sleep 1; mono Dorlenia.exe'; fi
+if [ -n "${DISPLAY:-}" ]; then mono Dorlenia.exe; else xvfb-run -a sh -c 'jwm >/dev/null 2>&1 & sleep 1; mono Dorlenia.exe'; fi

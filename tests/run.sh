@@ -3,7 +3,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 need=""
-for p in mono-complete xvfb xauth openbox python3-aiosmtpd; do
+for p in mono-complete xvfb xauth jwm python3-aiosmtpd; do
   dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then
@@ -12,4 +12,4 @@ if [ -n "$need" ]; then
 fi
 dotnet build tests/Dorlenia.Tests -nologo -v q -clp:ErrorsOnly
 cd tests/Dorlenia.Tests/bin/Debug/net48
-xvfb-run -a sh -c 'openbox >/dev/null 2>&1 & sleep 1; mono xunit.console.exe Dorlenia.Tests.dll -parallel none -noappdomain'
+xvfb-run -a sh -c 'jwm >/dev/null 2>&1 & sleep 1; mono xunit.console.exe Dorlenia.Tests.dll -parallel none -noappdomain'

@@ -50,6 +50,8 @@ namespace Dorlenia.Tests
             File.WriteAllText(Ui.Folder + "Download" + Path.DirectorySeparatorChar + "old.txt", "x");
             main.Size = new Size(600, 500);
             main.Location = new Point(40, 30);
+            main.WindowState = FormWindowState.Maximized;
+            Assert.True(Ui.WaitFor(() => main.WindowState == FormWindowState.Maximized));
 
             Ui.Click(main, "toolStripMenuItemExit");
 
@@ -64,7 +66,9 @@ namespace Dorlenia.Tests
             Lists.deleted.Clear();
             Settings.Default.Reload();
             FormMain again = Ui.StartMain();
-            Assert.Equal(new Size(600, 500), again.Size);
+            Assert.True(Ui.WaitFor(() => again.WindowState == FormWindowState.Maximized));
+            again.WindowState = FormWindowState.Normal;
+            Assert.True(Ui.WaitFor(() => again.Size == new Size(600, 500)));
             Assert.Equal(new Point(40, 30), again.Location);
             Assert.Equal("Ann", ((ContactInfo)Lists.contact[0]).name);
             Assert.Equal("gone", ((MailInfo)Lists.deleted[0]).folderName);
@@ -83,6 +87,11 @@ namespace Dorlenia.Tests
 
             main.WindowState = FormWindowState.Minimized;
             Assert.True(Ui.WaitFor(() => !main.Visible));
+            // 一次显示就回到最小化前的状态，不会再被隐藏
+            Ui.Call(main, "notifyIconMain_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+            Ui.WaitFor(() => false, 1000);
+            Assert.True(main.Visible);
+            Assert.Equal(FormWindowState.Normal, main.WindowState);
         }
 
         [Fact]
