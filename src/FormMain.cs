@@ -307,9 +307,8 @@ namespace Dorlenia
             else if (this.WindowState == FormWindowState.Minimized)
             {
                 // Minimizing hides the window entirely, leaving only the tray icon.
-                // The window is put back in the state it had before it was minimized, so showing it
-                // again brings it back in that state and not minimized.
-                this.WindowState = this.lastWindowState;
+                // lastWindowState is not updated here, so showOrHide restores the state the window
+                // had before it was minimized.
                 this.Visible = false;
             }
             else
@@ -353,10 +352,13 @@ namespace Dorlenia
         #region private void showOrHide()
         private void showOrHide()
         {
-            this.Visible = !this.Visible;
             // Toggling visibility alone would bring a window hidden by minimizing back as
-            // minimized. Reapplying lastWindowState shows it normal or maximized again.
+            // minimized. Reapplying lastWindowState shows it normal or maximized again. Under Mono
+            // such a window is still iconified and would be minimized again as it is shown, so it
+            // is shown once the window manager has restored it.
             this.WindowState = this.lastWindowState;
+            while (!this.Visible && this.WindowState == FormWindowState.Minimized) Application.DoEvents();
+            this.Visible = !this.Visible;
         }
         #endregion
 
