@@ -71,7 +71,7 @@ namespace Dorlenia.Dialogs
             int length = Directory.GetFiles(Directories.finished).Length + Directory.GetFiles(Directories.deleted).Length + Directory.GetFiles(Directories.account).Length + Directory.GetFiles(Directories.contact).Length + Directory.GetFiles(Directories.queue).Length;
             int count = 0;
             DirectoryInfo info = new DirectoryInfo(Directories.finished);
-            foreach (FileInfo info2 in info.GetFiles())
+            foreach (FileInfo info2 in numbered(info))
             {
                 try
                 {
@@ -88,7 +88,7 @@ namespace Dorlenia.Dialogs
             }
            
             info = new DirectoryInfo(Directories.deleted);
-            foreach (FileInfo info4 in info.GetFiles())
+            foreach (FileInfo info4 in numbered(info))
             {
                 try
                 {
@@ -104,7 +104,7 @@ namespace Dorlenia.Dialogs
                 }
             }
             info = new DirectoryInfo(Directories.account);
-            foreach (FileInfo info6 in info.GetFiles())
+            foreach (FileInfo info6 in numbered(info))
             {
                 try
                 {
@@ -120,7 +120,7 @@ namespace Dorlenia.Dialogs
                 }
             }
             info = new DirectoryInfo(Directories.contact);
-            foreach (FileInfo info8 in info.GetFiles())
+            foreach (FileInfo info8 in numbered(info))
             {
                 try
                 {
@@ -136,7 +136,7 @@ namespace Dorlenia.Dialogs
                 }
             }
             info = new DirectoryInfo(Directories.queue);
-            foreach (FileInfo info10 in info.GetFiles())
+            foreach (FileInfo info10 in numbered(info))
             {
                 try
                 {
@@ -151,6 +151,16 @@ namespace Dorlenia.Dialogs
                 {
                 }
             }
+        }
+
+        /// <summary>
+        /// 按文件名中的序号（0, 1, 2, … 10, 11）排列文件夹中的文件，即退出时写入的顺序
+        /// </summary>
+        private static FileInfo[] numbered(DirectoryInfo directory)
+        {
+            FileInfo[] files = directory.GetFiles();
+            Array.Sort(files, (a, b) => a.Name.Length != b.Name.Length ? a.Name.Length - b.Name.Length : string.CompareOrdinal(a.Name, b.Name));
+            return files;
         }
 
         private void backgroundWorkerLoading_ProgressChanged(object sender, ProgressChangedEventArgs e)

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Dorlenia.Dialogs;
@@ -15,10 +16,10 @@ namespace Dorlenia.Tests
             Ui.Reset();
         }
 
-        static void save<T>(string folder, T item)
+        static void save<T>(string folder, T item, int number = 0)
         {
             Directory.CreateDirectory(Ui.Folder + folder);
-            using (StreamWriter sw = new StreamWriter(Ui.Folder + folder + Path.DirectorySeparatorChar + "0.xml"))
+            using (StreamWriter sw = new StreamWriter(Ui.Folder + folder + Path.DirectorySeparatorChar + number + ".xml"))
             {
                 new XmlSerializer(typeof(T)).Serialize(sw, item);
             }
@@ -27,7 +28,9 @@ namespace Dorlenia.Tests
         [Fact]
         public void SavedFilesOfEachKindAreLoadedAtStart()
         {
-            save("Account", new AccountInfo("home", "me@localhost", "localhost", 2526));
+            // 十二个帐户按文件名的序号载入，保存的当前帐户仍指向同一个帐户
+            for (int i = 0; i < 12; i++) save("Account", new AccountInfo("home" + i, "me@localhost", "localhost", 2526), i);
+            Settings.Default.CurrentAccount = 10;
             ContactInfo contact = new ContactInfo();
             contact.name = "Ann";
             contact.emails.Add("ann@localhost");
@@ -38,13 +41,13 @@ namespace Dorlenia.Tests
 
             FormMain main = Ui.StartMain();
 
-            Assert.Equal("localhost", ((AccountInfo)Lists.account[0]).smtp);
+            Assert.Equal(Enumerable.Range(0, 12).Select(i => "home" + i), Lists.account.Cast<AccountInfo>().Select(a => a.name));
             Assert.Equal("Ann", ((ContactInfo)Lists.contact[0]).name);
             Assert.Equal("sent", ((MailInfo)Lists.finished[0]).folderName);
             Assert.Equal("gone", ((MailInfo)Lists.deleted[0]).folderName);
             FlowLayoutPanel queue = Ui.Get<FlowLayoutPanel>(main, "flowLayoutPanelQueue");
             Assert.Equal("/tmp/c.txt", ((Controls.MailItem)queue.Controls[0]).Path);
-            Assert.Equal("me@localhost<home>", Ui.Get<ComboBox>(main, "comboBoxAccount").Text);
+            Assert.Equal("me@localhost<home10>", Ui.Get<ComboBox>(main, "comboBoxAccount").Text);
             Assert.Empty(Ui.Messages);
             main.Dispose();
         }
