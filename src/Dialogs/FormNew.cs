@@ -72,6 +72,23 @@ namespace Dorlenia.Dialogs
             return true;
         }
 
+        /// <summary>
+        /// New entries go to the top and are selected, so they are included in FileCount. Mono's
+        /// ListBox keeps the selected indices where they were when an entry is inserted, so the
+        /// entries selected before are selected again at their new places.
+        /// </summary>
+        void addSelected(string file)
+        {
+            List<object> selected = new List<object>();
+            foreach (object item in listBoxFileList.SelectedItems)
+                selected.Add(item);
+            listBoxFileList.Items.Insert(0, file);
+            listBoxFileList.ClearSelected();
+            foreach (object item in selected)
+                listBoxFileList.SetSelected(listBoxFileList.Items.IndexOf(item), true);
+            listBoxFileList.SetSelected(0, true);
+        }
+
         public MailStatus Status
         {
             get { return status; }
@@ -175,12 +192,7 @@ namespace Dorlenia.Dialogs
                     if (!canAdd(file))
                         MessageBox.Show("文件 " + file + " 已经添加。", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     else
-                    {
-                        // New entries go to the top and are selected, so they are included in
-                        // FileCount.
-                        listBoxFileList.Items.Insert(0, file);
-                        listBoxFileList.SetSelected(0, true);
-                    }
+                        addSelected(file);
                 }
             }
         }
@@ -196,8 +208,7 @@ namespace Dorlenia.Dialogs
                     MessageBox.Show("URL " + formAddURL.URL + " 已经添加。", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                listBoxFileList.Items.Insert(0, formAddURL.URL);
-                listBoxFileList.SetSelected(0, true);
+                addSelected(formAddURL.URL);
             }
         }
 
@@ -327,8 +338,7 @@ namespace Dorlenia.Dialogs
                             // On failure the list stays unchanged.
                             Zip.compress(folderBrowserDialogAdd.SelectedPath, fileName);
 
-                            listBoxFileList.Items.Insert(0, fileName);
-                            listBoxFileList.SetSelected(0, true);
+                            addSelected(fileName);
                             MessageBox.Show("完成添加压缩文件。\n如果显示“正在压缩...”对话框，请等待其执行完成后再单击[立即发送]。", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         catch (Exception ex)

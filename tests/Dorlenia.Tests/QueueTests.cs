@@ -69,23 +69,31 @@ namespace Dorlenia.Tests
         }
 
         [Fact]
-        public void AddedFolderIsZippedBesideItself()
+        public void AddedEntriesStaySelectedAndAFolderIsZippedBesideItself()
         {
             string folder = Servers.Files + "photos";
             Directory.CreateDirectory(folder);
             File.WriteAllText(folder + "/1.txt", "1");
             File.WriteAllText(folder + "/2.txt", "2");
             File.WriteAllText(folder + ".zip", "old");
-            object[] list = null;
+            int count = 0;
             Ui.Run(() => Ui.Click(main, "toolStripButtonNew"), f =>
             {
+                Ui.Run(() => Ui.Click(f, "toolStripMenuItemAddURL"), u =>
+                {
+                    Ui.Get<TextBox>(u, "textBoxURL").Text = "http://localhost:8766/big.bin";
+                    Ui.Click(u, "buttonDone");
+                });
                 Ui.Get<FolderBrowserDialog>(f, "folderBrowserDialogAdd").SelectedPath = folder;
                 Ui.Run(() => Ui.Click(f, "toolStripMenuItemAddFolderC"), Ui.Ok, Ui.Yes, Ui.Ok);
-                list = Ui.Get<ListBox>(f, "listBoxFileList").Items.Cast<object>().ToArray();
-                Ui.Click(f, "buttonCancel");
+                count = ((Dialogs.FormNew)f).FileCount;
+                Ui.Get<ComboBox>(f, "comboBoxTo").Text = "you@localhost";
+                Ui.Click(f, "buttonSendLater");
             });
 
-            Assert.Equal(new object[] { folder + ".zip" }, list);
+            // 先后添加的每一项都保持选中，新的在上面
+            Assert.Equal(2, count);
+            Assert.Equal(new[] { folder + ".zip", "http://localhost:8766/big.bin" }, items.Select(i => i.Path));
             using (ZipArchive zip = ZipFile.OpenRead(folder + ".zip"))
             {
                 Assert.Equal(new[] { "1.txt", "2.txt" }, zip.Entries.Select(e => e.FullName).OrderBy(n => n));
