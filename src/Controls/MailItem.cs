@@ -297,7 +297,7 @@ namespace Dorlenia.Controls
                 // Stop is set first so that a running download or send is cancelled before the
                 // item is recorded as deleted and disposed.
                 Status = MailStatus.Stop;
-                Lists.deleted.Add(itemInfo);
+                Lists.deleted.Add(new MailInfo(itemInfo.to, itemInfo.folderName, itemInfo.filePath, itemInfo.fileDescription));
                 Dispose();
             }
         }
