@@ -45,7 +45,9 @@ namespace Dorlenia.Tests
             contact.emails.Add("ann@localhost");
             Lists.contact.Add(contact);
             Lists.finished.Add(new MailInfo("a@localhost", "sent", "/tmp/a.txt", "d"));
-            Lists.deleted.Add(new MailInfo("b@localhost", "gone", "/tmp/b.txt", "d"));
+            MailItem gone = new MailItem(MailStatus.Stop, "b@localhost", "gone", "/tmp/b.txt", "d");
+            Ui.Get<FlowLayoutPanel>(main, "flowLayoutPanelQueue").Controls.Add(gone);
+            Ui.Run(() => Ui.Click(gone, "toolStripButtonDelete"), Ui.Yes);
             Ui.Get<FlowLayoutPanel>(main, "flowLayoutPanelQueue").Controls.Add(new MailItem(MailStatus.Stop, "c@localhost", "queued", "/tmp/c.txt", "d"));
             File.WriteAllText(Ui.Folder + "Download" + Path.DirectorySeparatorChar + "old.txt", "x");
             main.Size = new Size(600, 500);
