@@ -110,6 +110,8 @@ namespace Dorlenia
         #region private void FormMain_FormClosed(object sender, FormClosedEventArgs e)
         private void FormMain_FormClosed(object sender, FormClosedEventArgs e)
         {
+            // 托盘图标在界面线程上取下；Mono在界面线程结束后由终结器取下它时会崩溃
+            notifyIconMain.Visible = false;
             // Settings are saved before any file work, so an I/O failure below cannot lose them.
             Properties.Settings.Default.Save();
             // Temporary downloads are deleted on every exit, and errors are ignored.
@@ -678,9 +680,9 @@ namespace Dorlenia
         private void fileSystemWatcherAutoSend_Created(object sender, FileSystemEventArgs e)
         {
             // SynchronizingObject is this form, so the event runs on the UI thread. The sleep of
-            // WatchingDelay milliseconds blocks the window for that time before the new file is
+            // WatchingDelay seconds blocks the window for that time before the new file is
             // queued with the watch defaults and started immediately.
-            Thread.Sleep(Properties.Settings.Default.WatchingDelay);
+            Thread.Sleep(Properties.Settings.Default.WatchingDelay * 1000);
             MailItem item = new MailItem(MailStatus.Start, Properties.Settings.Default.WatchingCustomTo, Properties.Settings.Default.WatchingCustomFolder, e.FullPath, Properties.Settings.Default.WatchingCustomDescription);
             this.flowLayoutPanelQueue.Controls.Add(item);
             item.Focus();
