@@ -123,9 +123,7 @@ namespace Dorlenia.Controls
                 sendClient.Credentials = new NetworkCredential(account.email, Password.password);
                 sendClient.DeliveryMethod = SmtpDeliveryMethod.Network;
 
-                // The subject is also used as the body, and the description passed in as body is
-                // never used.
-                MailMessage mailMessage = new MailMessage(account.email, to, subject, subject);
+                MailMessage mailMessage = new MailMessage(account.email, to, subject, body);
                 mailMessage.Attachments.Add(new System.Net.Mail.Attachment(attachment));
                 mailMessage.BodyEncoding = Encoding.UTF8;
                 mailMessage.IsBodyHtml = true;

@@ -32,6 +32,7 @@ namespace Dorlenia.Dialogs
         {
             try
             {
+                if (e.Error != null) throw e.Error;
                 Stream serializationStream = new FileStream(Directories.current + Settings.Default.UpdateFileName, FileMode.Open);
                 XmlSerializer serializer = new XmlSerializer(typeof(UpdateInfo));
                 XmlReaderSettings readerSettings = new XmlReaderSettings();
@@ -82,10 +83,12 @@ namespace Dorlenia.Dialogs
 
         private void downloadClient_Setup_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            if (MessageBox.Show("更新程序下载完毕，是否立即退出 " + Application.ProductName + " 开始更新？", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            // 下载失败时不询问，直接显示下载的错误
+            if (e.Error != null || MessageBox.Show("更新程序下载完毕，是否立即退出 " + Application.ProductName + " 开始更新？", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 try
                 {
+                    if (e.Error != null) throw e.Error;
                     ProcessStartInfo startInfo = new ProcessStartInfo(Directories.current + Settings.Default.UpdateSetupName);
                     Process.Start(startInfo);
                     this.DialogResult = DialogResult.Abort;

@@ -74,7 +74,6 @@ namespace Dorlenia.Dialogs
             // 
             // toolStripContacts
             // 
-            this.toolStripContacts.BackColor = System.Drawing.Color.Transparent;
             this.toolStripContacts.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolStripContacts.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripButtonNewContact,

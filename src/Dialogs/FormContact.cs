@@ -18,9 +18,13 @@ namespace Dorlenia.Dialogs
 
         private void FormContact_Load(object sender, EventArgs e)
         {
+            // 每个联系人项编辑一份副本，只有[确定]才把它们放入Lists.contact
             foreach (ContactInfo info in Lists.contact)
             {
-                flowLayoutPanelContacts.Controls.Add(new ContactItem(info));
+                ContactInfo copy = new ContactInfo();
+                copy.name = info.name;
+                copy.emails.AddRange(info.emails);
+                flowLayoutPanelContacts.Controls.Add(new ContactItem(copy));
             }
         }
 

@@ -27,9 +27,11 @@ namespace Dorlenia.Dialogs
 
         private void timerHide_Tick(object sender, EventArgs e)
         {
-            if (base.Height > 0)
+            // 高度不再减小（减到0，或到了窗口的最小高度）时关闭
+            int height = base.Height;
+            base.Height -= 10;
+            if (base.Height < height)
             {
-                base.Height -= 10;
                 base.Location = new Point(base.Location.X, base.Location.Y + 10);
             }
             else

@@ -209,7 +209,6 @@ namespace Dorlenia.Dialogs
             // 
             // toolStripHistory
             // 
-            this.toolStripHistory.BackColor = System.Drawing.Color.Transparent;
             this.toolStripHistory.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolStripHistory.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripButtonNewAccount,

@@ -1,6 +1,7 @@
 // 浏览器引擎替身（stand-in）：不是真正的浏览器引擎，什么也不绘制。
 // Go(url) 通过HTTP取得页面，然后以该地址依次引发 LoadStarted、LoadCommited 和 LoadFinished，
-// 使 System.Windows.Forms.WebBrowser 引发 DocumentCompleted。没有调用者的成员保持为空。
+// 使 System.Windows.Forms.WebBrowser 引发 DocumentCompleted；取不到页面时也一样结束这次导航，
+// 如同浏览器显示它的错误页。没有调用者的成员保持为空。
 using System;
 using System.Net;
 using Mono.WebBrowser;
@@ -68,14 +69,14 @@ namespace Mono.WebKit
         }
 
         /// <summary>
-        /// 取得页面后在调用者的线程上引发载入事件；取不到页面时不引发任何事件
+        /// 取得页面（或取不到页面）后在调用者的线程上引发载入事件；被取消时不引发任何事件
         /// </summary>
         public void Go(string url, LoadFlags flags)
         {
             WebClient client = new WebClient();
             client.DownloadStringCompleted += (sender, e) =>
             {
-                if (e.Error != null || e.Cancelled) return;
+                if (e.Cancelled) return;
                 if (LoadStarted != null) LoadStarted(this, new LoadStartedEventArgs(url, ""));
                 if (LoadCommited != null) LoadCommited(this, new LoadCommitedEventArgs(url));
                 if (LoadFinished != null) LoadFinished(this, new LoadFinishedEventArgs(url));

@@ -63,14 +63,18 @@ namespace Dorlenia.Tests
         }
 
         [Fact]
-        public void EmptyOrRepeatedNamesAreRefused()
+        public void EmptyOrRepeatedNamesAreRefusedAndCancelKeepsTheContacts()
         {
+            ContactInfo bob = new ContactInfo();
+            bob.name = "Bob";
+            bob.emails.Add("bob@localhost");
+            Lists.contact.Add(bob);
             Ui.Run(() => Ui.Click(main, "toolStripMenuItemContact"), f =>
             {
-                newContact(f, "Ann", "ann@localhost");
+                FlowLayoutPanel panel = Ui.Get<FlowLayoutPanel>(f, "flowLayoutPanelContacts");
+                Ui.Get<TextBox>(panel.Controls[0], "textBoxName").Text = "Ann";
                 newContact(f, "Ann", "ann@work");
                 Ui.Run(() => Ui.Click(f, "buttonDone"));
-                FlowLayoutPanel panel = Ui.Get<FlowLayoutPanel>(f, "flowLayoutPanelContacts");
                 panel.Controls[1].Dispose();
                 newContact(f, "", "bob@localhost");
                 Ui.Run(() => Ui.Click(f, "buttonDone"));
@@ -78,7 +82,8 @@ namespace Dorlenia.Tests
             });
 
             Assert.Equal(new[] { "联系人设置有错误，请检查。", "联系人设置有错误，请检查。" }, Ui.Messages);
-            Assert.Empty(Lists.contact);
+            Assert.Same(bob, Lists.contact.Cast<object>().Single());
+            Assert.Equal("Bob", bob.name);
         }
 
         [Fact]

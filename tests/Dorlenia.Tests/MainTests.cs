@@ -143,6 +143,25 @@ namespace Dorlenia.Tests
         }
 
         [Fact]
+        public void FailedDownloadsShowTheirErrorAndStartNothing()
+        {
+            Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", "webkit");
+            File.WriteAllText(Servers.Files + "Update.xml", "<UpdateInfo><latestVersion>9.0.0.0</latestVersion><downloadAddress>http://localhost:8766/missing.exe</downloadAddress></UpdateInfo>");
+            Form updates = null;
+            Action<Form> close = m => { m.DialogResult = DialogResult.OK; updates.DialogResult = DialogResult.Cancel; };
+            Settings.Default["UpdateAddress"] = "http://localhost:8766/Update.xml";
+            Ui.Run(() => Ui.Click(main, "toolStripMenuItemCheckForUpdatesM"), f => updates = f, Ui.Yes, close);
+            Settings.Default["UpdateAddress"] = "http://localhost:8766/missing.xml";
+            Ui.Run(() => Ui.Click(main, "toolStripMenuItemCheckForUpdatesM"), f => updates = f, close);
+
+            Assert.StartsWith("下载更新程序时发生错误。", Ui.Messages[1]);
+            Assert.Contains("404", Ui.Messages[1]);
+            Assert.StartsWith("获得更新信息时发生错误。", Ui.Messages[2]);
+            Assert.Contains("404", Ui.Messages[2]);
+            Assert.False(main.IsDisposed);
+        }
+
+        [Fact]
         public void AboutShowsNameAndVersion()
         {
             string name = null, version = null;

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text;
 using System.Windows.Forms;
 using Dorlenia.Controls;
 using Dorlenia.Options;
@@ -40,6 +41,7 @@ namespace Dorlenia.Tests
         {
             Ui.Get<ComboBox>(formNew, "comboBoxTo").Text = "you@localhost<You>";
             Ui.Get<TextBox>(formNew, "textBoxFolderName").Text = "files";
+            Ui.Get<TextBox>(formNew, "textBoxDesrciption").Text = "about files";
             Ui.Click(formNew, "buttonSending");
         }
 
@@ -66,6 +68,8 @@ namespace Dorlenia.Tests
             string mail = File.ReadAllText(Servers.Mails().Single());
             Assert.Contains("To: you@localhost", mail);
             Assert.Contains("Subject: files", mail);
+            // 正文（文件说明）以base64编码
+            Assert.Contains(Convert.ToBase64String(Encoding.UTF8.GetBytes("about files")), mail);
             Assert.Contains("filename=report.txt", mail);
             Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is Dialogs.FormMessage);
         }
