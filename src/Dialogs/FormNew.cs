@@ -73,9 +73,7 @@ namespace Dorlenia.Dialogs
         }
 
         /// <summary>
-        /// New entries go to the top and are selected, so they are included in FileCount. Mono's
-        /// ListBox keeps the selected indices where they were when an entry is inserted, so the
-        /// entries selected before are selected again at their new places.
+        /// 新项放在最上面并选中，计入FileCount。Mono的ListBox插入项后选中的索引留在原处，所以先前选中的项在新位置上重新选中
         /// </summary>
         void addSelected(string file)
         {
