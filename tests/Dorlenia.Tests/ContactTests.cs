@@ -23,7 +23,7 @@ namespace Dorlenia.Tests
 
         public void Dispose()
         {
-            main.Dispose();
+            Ui.Dispose(main);
         }
 
         static ContactItem newContact(Form contacts, string name, params string[] emails)

@@ -29,7 +29,7 @@ namespace Dorlenia.Tests
 
         public void Dispose()
         {
-            main.Dispose();
+            Ui.Dispose(main);
         }
 
         static string file(string folder)
@@ -75,7 +75,7 @@ namespace Dorlenia.Tests
             Assert.Equal("Ann", ((ContactInfo)Lists.contact[0]).name);
             Assert.Equal("gone", ((MailInfo)Lists.deleted[0]).folderName);
             Assert.Equal("/tmp/c.txt", ((MailItem)Ui.Get<FlowLayoutPanel>(again, "flowLayoutPanelQueue").Controls[0]).Path);
-            again.Dispose();
+            Ui.Dispose(again);
         }
 
         [Fact]

@@ -26,7 +26,7 @@ namespace Dorlenia.Tests
 
         public void Dispose()
         {
-            main.Dispose();
+            Ui.Dispose(main);
         }
 
         static AccountItem account(Form preferences, int index)

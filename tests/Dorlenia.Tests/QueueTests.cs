@@ -28,7 +28,7 @@ namespace Dorlenia.Tests
 
         public void Dispose()
         {
-            main.Dispose();
+            Ui.Dispose(main);
         }
 
         FlowLayoutPanel queue

@@ -49,7 +49,7 @@ namespace Dorlenia.Tests
             Assert.Equal("/tmp/c.txt", ((Controls.MailItem)queue.Controls[0]).Path);
             Assert.Equal("me@localhost<home10>", Ui.Get<ComboBox>(main, "comboBoxAccount").Text);
             Assert.Empty(Ui.Messages);
-            main.Dispose();
+            Ui.Dispose(main);
         }
 
         [Fact]
@@ -62,7 +62,7 @@ namespace Dorlenia.Tests
             Assert.True(preferences);
             Assert.True(main.Enabled);
             Assert.True(Directory.Exists(Ui.Folder + Settings.Default.QueueFolder));
-            main.Dispose();
+            Ui.Dispose(main);
         }
     }
 }

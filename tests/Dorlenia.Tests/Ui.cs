@@ -129,6 +129,15 @@ namespace Dorlenia.Tests
         }
 
         /// <summary>
+        /// 释放未经关闭的主窗体；Mono的NotifyIcon不加入components，须另行释放，免得进程退出时由终结器在图形接口关闭后取下托盘图标
+        /// </summary>
+        public static void Dispose(FormMain main)
+        {
+            Get<NotifyIcon>(main, "notifyIconMain").Dispose();
+            main.Dispose();
+        }
+
+        /// <summary>
         /// 启动主窗体（FormMain_Load显示启动画面并载入数据）
         /// </summary>
         public static FormMain StartMain(params Action<Form>[] handlers)
