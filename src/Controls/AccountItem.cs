@@ -80,11 +80,13 @@ namespace Dorlenia.Controls
 				textBoxPort.Focus();
 				linkLabelReset.Focus();
 				// The port pattern accepts only digits containing at least one non-zero digit, so
-				// "0" and "" fail while "025" passes; the e-mail pattern just needs something on
-				// both sides of an @.
+				// "0" and "" fail while "025" passes, and the port must fit an int; the e-mail
+				// pattern just needs something on both sides of an @.
+				int port;
 				return !(textBoxName.Text=="") 
 					&&!(textBoxSMTPAddress.Text.Trim()=="")
 					&&(Regex.IsMatch(textBoxPort.Text , "^[0-9]*[1-9][0-9]*$"))
+					&&(int.TryParse(textBoxPort.Text , out port))
 					&&(Regex.IsMatch(textBoxEmail.Text, @"(?<user>[^@]+)@(?<host>.+)"));
 			}
 		}
@@ -131,7 +133,8 @@ namespace Dorlenia.Controls
 		{
 			// Unlike Finished, validation failures only show an icon and never cancel the focus
 			// change.
-			if (!Regex.IsMatch(textBoxPort.Text , "^[0-9]*[1-9][0-9]*$"))
+			int port;
+			if (!Regex.IsMatch(textBoxPort.Text , "^[0-9]*[1-9][0-9]*$") || !int.TryParse(textBoxPort.Text , out port))
 			{
 				errorProviderNotice.SetError(textBoxPort , "请输入一个数字作为发送服务器端口号");
 			}
@@ -173,7 +176,7 @@ namespace Dorlenia.Controls
 			try
 			{
 				// Text that is not a valid int, such as "" or "99999999999", leaves info.port at
-				// its previous value.
+				// its previous value; Finished refuses such text.
 				info.port = int.Parse(textBoxPort.Text);
 			}
 			catch

@@ -75,21 +75,23 @@ namespace Dorlenia.Controls
 
         private void toolStripButtonAdd_Click(object sender, EventArgs e)
         {
-            FormNewEmail formNewEmail = new FormNewEmail();
-            formNewEmail.ShowDialog();
-            if (formNewEmail.Finished)
+            using (FormNewEmail formNewEmail = new FormNewEmail())
             {
-                foreach (String email in listBoxEmails.Items)
+                formNewEmail.ShowDialog();
+                if (formNewEmail.Finished)
                 {
-                    // The exact, case-sensitive match means an address that differs only in case
-                    // is still added.
-                    if (formNewEmail.Email == email)
+                    foreach (String email in listBoxEmails.Items)
                     {
-                        MessageBox.Show("电子邮件地址 " + email + " 已经存在。", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        return;
+                        // The exact, case-sensitive match means an address that differs only in case
+                        // is still added.
+                        if (formNewEmail.Email == email)
+                        {
+                            MessageBox.Show("电子邮件地址 " + email + " 已经存在。", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return;
+                        }
                     }
+                    this.listBoxEmails.Items.Add(formNewEmail.Email);
                 }
-                this.listBoxEmails.Items.Add(formNewEmail.Email);
             }
         }
 

@@ -109,10 +109,8 @@ namespace Dorlenia.Controls
         {
             try
             {
-                //如果有名称，则格式为：名称 <邮件地址>
-                int start;
-                while ((start = to.IndexOf("<")) != -1)
-                    to = to.Remove(start, to.IndexOf(">") - start + 1);
+                //如果有名称，则格式为：邮件地址<名称>，去掉名称；格式为 名称 <邮件地址> 时尖括号中的邮件地址保留
+                to = System.Text.RegularExpressions.Regex.Replace(to, "<[^<>@]*>", "");
 
                 // CurrentAccount is the index into Lists.account. The Status setter refuses to
                 // start while it is -1, so this cast runs only with a chosen account.
@@ -128,7 +126,7 @@ namespace Dorlenia.Controls
                 mailMessage.BodyEncoding = Encoding.UTF8;
                 mailMessage.IsBodyHtml = true;
                 sendClient.SendCompleted+=new SendCompletedEventHandler(sendClient_SendCompleted);
-                sendClient.SendAsync(mailMessage,null);
+                sendClient.SendAsync(mailMessage,mailMessage);
             }
             catch (Exception e)
             {
@@ -178,6 +176,8 @@ namespace Dorlenia.Controls
         {
             try
             {
+                // 释放邮件，附件文件不再被占用
+                ((MailMessage)e.UserState).Dispose();
                 // 发送失败时显示错误并保留在队列中，被停止时保持停止状态
                 if (e.Error != null)
                 {
@@ -269,9 +269,10 @@ namespace Dorlenia.Controls
                             //提示发送是否完成
                             new FormMessage(toolStripLabelFileName.Text + " 发送完成。").Show();
 
-                            // The control is disposed here, yet the lines below still touch its
-                            // child controls and the icon and status label are updated afterwards.
+                            // 控件在这里被释放，不再更新它的子控件
+                            itemInfo.mailStatus = value;
                             Dispose();
+                            return;
                         }
                         panelSendingStatus.Visible = false;
                         progressBarSendingStatus.Value = 0;

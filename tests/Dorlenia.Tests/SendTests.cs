@@ -75,6 +75,23 @@ namespace Dorlenia.Tests
         }
 
         [Fact]
+        public void ANamedAddressKeepsItsAddress()
+        {
+            File.WriteAllText(Servers.Files + "named.txt", "report body");
+            MailItem item = new MailItem(MailStatus.Stop, "You <you@localhost>", "files", Servers.Files + "named.txt", "d");
+            queue.Controls.Add(item);
+            Ui.Run(() =>
+            {
+                Ui.Click(item, "toolStripMenuItemStartSending");
+                Ui.WaitFor(() => item.Status != MailStatus.Start);
+            });
+
+            Assert.Single(Lists.finished);
+            Assert.Contains("you@localhost>", File.ReadAllText(Servers.Mails().Single()));
+            Assert.Empty(Ui.Messages);
+        }
+
+        [Fact]
         public void UrlIsDownloadedThenSent()
         {
             File.WriteAllText(Servers.Files + "page.txt", "page body");
