@@ -33,15 +33,17 @@ namespace Dorlenia.Dialogs
             try
             {
                 if (e.Error != null) throw e.Error;
-                Stream serializationStream = new FileStream(Directories.current + Settings.Default.UpdateFileName, FileMode.Open);
-                XmlSerializer serializer = new XmlSerializer(typeof(UpdateInfo));
-                XmlReaderSettings readerSettings = new XmlReaderSettings();
-                readerSettings.DtdProcessing = DtdProcessing.Ignore;
-                readerSettings.XmlResolver = null;
-                XmlReader reader = XmlReader.Create(serializationStream, readerSettings);
-                this.info = (UpdateInfo)serializer.Deserialize(reader);
-                serializationStream.Close();
-                if (string.Compare(this.info.latestVersion, Application.ProductVersion) > 0)
+                using (Stream serializationStream = new FileStream(Directories.current + Settings.Default.UpdateFileName, FileMode.Open))
+                {
+                    XmlSerializer serializer = new XmlSerializer(typeof(UpdateInfo));
+                    XmlReaderSettings readerSettings = new XmlReaderSettings();
+                    readerSettings.DtdProcessing = DtdProcessing.Ignore;
+                    readerSettings.XmlResolver = null;
+                    XmlReader reader = XmlReader.Create(serializationStream, readerSettings);
+                    this.info = (UpdateInfo)serializer.Deserialize(reader);
+                }
+                // 与程序集的版本按各段数值比较
+                if (new Version(this.info.latestVersion).CompareTo(GetType().Assembly.GetName().Version) > 0)
                 {
                     string text = "发现新版本：" + this.info.latestVersion + "\n\n" + this.info.description + "\n\n是否立即升级？";
                     if (MessageBox.Show(text, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -140,6 +142,8 @@ namespace Dorlenia.Dialogs
         private void webBrowserNews_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
             this.labelLoading.Visible = false;
+            // 更新信息只在最新消息第一次载入完成时下载一次
+            if (this.downloadClient != null) return;
             this.downloadClient = new WebClient();
             this.downloadClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(this.downloadClient_Info_DownloadProgressChanged);
             this.downloadClient.DownloadFileCompleted += new AsyncCompletedEventHandler(this.downloadClient_Info_DownloadFileCompleted);

@@ -66,7 +66,7 @@ namespace Dorlenia.Dialogs
         {
             Screen[] allScreens = Screen.AllScreens;
             Screen screen = allScreens[0];
-            base.Location = new Point(screen.WorkingArea.Width - 200, screen.WorkingArea.Height - 25);
+            base.Location = new Point(screen.WorkingArea.Right - 200, screen.WorkingArea.Bottom - 25);
         }
 
         protected override void Dispose(bool disposing)

@@ -302,7 +302,7 @@ namespace Dorlenia.Dialogs
             this.buttonSendLater.Name = "buttonSendLater";
             this.buttonSendLater.Size = new System.Drawing.Size(98, 23);
             this.buttonSendLater.TabIndex = 8;
-            this.buttonSendLater.Text = "以后发送(&S)";
+            this.buttonSendLater.Text = "以后发送(&L)";
             this.buttonSendLater.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.buttonSendLater.UseVisualStyleBackColor = true;
             this.buttonSendLater.Click += new System.EventHandler(this.buttonSendLater_Click);

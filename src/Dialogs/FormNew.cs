@@ -305,6 +305,12 @@ namespace Dorlenia.Dialogs
         {
             if (folderBrowserDialogAdd.ShowDialog() == DialogResult.OK)
             {
+                // 根文件夹没有上一级文件夹来存放压缩文件
+                if (Directory.GetParent(folderBrowserDialogAdd.SelectedPath) == null)
+                {
+                    MessageBox.Show("文件夹 " + folderBrowserDialogAdd.SelectedPath + " 是根文件夹，不能在它旁边创建压缩文件。", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
                 // Build the archive path beside the chosen folder, named after it: C:\Data\Photos
                 // becomes C:\Data\Photos.zip. The separator check keeps a root parent such as C:\
                 // from giving C:\\Photos.zip.

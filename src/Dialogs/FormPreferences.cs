@@ -791,14 +791,14 @@ namespace Dorlenia.Dialogs
             {
                 Lists.account.Add(((AccountItem)o).info);
             }
-            // CurrentAccount is -1 when there are no accounts. Otherwise, -1 or a value above
-            // Count falls back to the first account, 0.
+            // CurrentAccount is -1 when there are no accounts. Otherwise, -1 or a value past the
+            // last account falls back to the first account, 0.
             if (Lists.account.Count == 0)
             {
                 Settings.Default.CurrentAccount = -1;
             }
             else if (Settings.Default.CurrentAccount == -1 ||
-                Settings.Default.CurrentAccount > Lists.account.Count)
+                Settings.Default.CurrentAccount >= Lists.account.Count)
             {
                 Settings.Default.CurrentAccount = 0;
             }

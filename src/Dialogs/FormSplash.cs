@@ -75,12 +75,13 @@ namespace Dorlenia.Dialogs
             {
                 try
                 {
-                    FileStream stream = new FileStream(info2.FullName, FileMode.Open);
-                    XmlSerializer serializer = new XmlSerializer(typeof(MailInfo));
-                    MailInfo info3 = (MailInfo)serializer.Deserialize((Stream)stream);
-                    stream.Close();
-                    Lists.finished.Add(info3);
-                    this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
+                    using (FileStream stream = new FileStream(info2.FullName, FileMode.Open))
+                    {
+                        XmlSerializer serializer = new XmlSerializer(typeof(MailInfo));
+                        MailInfo info3 = (MailInfo)serializer.Deserialize((Stream)stream);
+                        Lists.finished.Add(info3);
+                        this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
+                    }
                 }
                 catch
                 {
@@ -92,12 +93,13 @@ namespace Dorlenia.Dialogs
             {
                 try
                 {
-                    FileStream stream2 = new FileStream(info4.FullName, FileMode.Open);
-                    XmlSerializer serializer2 = new XmlSerializer(typeof(MailInfo));
-                    MailInfo info5 = (MailInfo)serializer2.Deserialize((Stream)stream2);
-                    stream2.Close();
-                    Lists.deleted.Add(info5);
-                    this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
+                    using (FileStream stream2 = new FileStream(info4.FullName, FileMode.Open))
+                    {
+                        XmlSerializer serializer2 = new XmlSerializer(typeof(MailInfo));
+                        MailInfo info5 = (MailInfo)serializer2.Deserialize((Stream)stream2);
+                        Lists.deleted.Add(info5);
+                        this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
+                    }
                 }
                 catch
                 {
@@ -108,12 +110,13 @@ namespace Dorlenia.Dialogs
             {
                 try
                 {
-                    FileStream stream3 = new FileStream(info6.FullName, FileMode.Open);
-                    XmlSerializer serializer3 = new XmlSerializer(typeof(AccountInfo));
-                    AccountInfo info7 = (AccountInfo)serializer3.Deserialize(stream3);
-                    stream3.Close();
-                    Lists.account.Add(info7);
-                    this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
+                    using (FileStream stream3 = new FileStream(info6.FullName, FileMode.Open))
+                    {
+                        XmlSerializer serializer3 = new XmlSerializer(typeof(AccountInfo));
+                        AccountInfo info7 = (AccountInfo)serializer3.Deserialize(stream3);
+                        Lists.account.Add(info7);
+                        this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
+                    }
                 }
                 catch
                 {
@@ -124,12 +127,13 @@ namespace Dorlenia.Dialogs
             {
                 try
                 {
-                    FileStream stream4 = new FileStream(info8.FullName, FileMode.Open);
-                    XmlSerializer serializer4 = new XmlSerializer(typeof(ContactInfo));
-                    ContactInfo info9 = (ContactInfo)serializer4.Deserialize((Stream)stream4);
-                    stream4.Close();
-                    Lists.contact.Add(info9);
-                    this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
+                    using (FileStream stream4 = new FileStream(info8.FullName, FileMode.Open))
+                    {
+                        XmlSerializer serializer4 = new XmlSerializer(typeof(ContactInfo));
+                        ContactInfo info9 = (ContactInfo)serializer4.Deserialize((Stream)stream4);
+                        Lists.contact.Add(info9);
+                        this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
+                    }
                 }
                 catch
                 {
@@ -140,12 +144,13 @@ namespace Dorlenia.Dialogs
             {
                 try
                 {
-                    FileStream stream5 = new FileStream(info10.FullName, FileMode.Open);
-                    XmlSerializer serializer5 = new XmlSerializer(typeof(MailItemInfo));
-                    MailItemInfo info11 = (MailItemInfo)serializer5.Deserialize(stream5);
-                    stream5.Close();
-                    queue.Add(info11);
-                    this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
+                    using (FileStream stream5 = new FileStream(info10.FullName, FileMode.Open))
+                    {
+                        XmlSerializer serializer5 = new XmlSerializer(typeof(MailItemInfo));
+                        MailItemInfo info11 = (MailItemInfo)serializer5.Deserialize(stream5);
+                        queue.Add(info11);
+                        this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
+                    }
                 }
                 catch
                 {
@@ -170,6 +175,10 @@ namespace Dorlenia.Dialogs
 
         private void backgroundWorkerLoading_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                MessageBox.Show("载入数据时发生错误。\n详细信息：" + e.Error.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             base.Close();
         }
 

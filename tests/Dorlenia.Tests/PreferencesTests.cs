@@ -86,6 +86,21 @@ namespace Dorlenia.Tests
         }
 
         [Fact]
+        public void DeletingTheChosenLastAccountChoosesTheFirst()
+        {
+            Lists.account.Add(new AccountInfo("work", "w@localhost", "localhost", Servers.SmtpPort));
+            Settings.Default.CurrentAccount = 1;
+            Ui.Run(() => Ui.Click(main, "toolStripButtonPreferences"), f =>
+            {
+                Ui.Run(() => Ui.Call(account(f, 1), "linkLabelDelete_LinkClicked", null, null), Ui.Yes);
+                Ui.Click(f, "buttonDone");
+            });
+
+            Assert.Equal(0, Settings.Default.CurrentAccount);
+            Assert.Equal("me@localhost<home>", Ui.Get<ComboBox>(main, "comboBoxAccount").Text);
+        }
+
+        [Fact]
         public void WatchSettingsAreChecked()
         {
             Ui.Run(() => Ui.Click(main, "toolStripButtonPreferences"), f =>

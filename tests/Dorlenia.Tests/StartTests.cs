@@ -64,5 +64,23 @@ namespace Dorlenia.Tests
             Assert.True(Directory.Exists(Ui.Folder + Settings.Default.QueueFolder));
             Ui.Dispose(main);
         }
+
+        [Fact]
+        public void AFolderThatCannotBeMadeIsReported()
+        {
+            File.WriteAllText(Ui.Folder + "Queue", "x");
+            try
+            {
+                FormMain main = Ui.StartMain(Ui.Ok, Ui.Ok, f => Ui.Click(f, "buttonCancel"));
+
+                Assert.StartsWith("载入数据时发生错误。", Ui.Messages[0]);
+                Assert.Contains("欢迎使用", Ui.Messages[1]);
+                Ui.Dispose(main);
+            }
+            finally
+            {
+                File.Delete(Ui.Folder + "Queue");
+            }
+        }
     }
 }
