@@ -126,8 +126,7 @@ namespace Dorlenia
             catch
             {
             }
-            // One try covers the queue and all four lists. An exception while writing any of them
-            // skips every list after it.
+            // 队列和四个列表各自保存，一个出错时显示错误，其余的照常保存
             try
             {
                 DirectoryInfo directoryInfo = new DirectoryInfo(Directories.queue);
@@ -145,7 +144,14 @@ namespace Dorlenia
                     xs.Serialize(sw, new MailItemInfo(item.To, item.Folder, item.Path, item.Description, item.Status));
                     sw.Close();
                 }
-                directoryInfo = new DirectoryInfo(Directories.finished);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("保存数据时发生错误。\n详细信息：" + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            try
+            {
+                DirectoryInfo directoryInfo = new DirectoryInfo(Directories.finished);
                 foreach (FileInfo file in directoryInfo.GetFiles())
                 {
                     file.Delete();
@@ -160,7 +166,14 @@ namespace Dorlenia
                     xs.Serialize(sw, mailInfoItem);
                     sw.Close();
                 }
-                directoryInfo = new DirectoryInfo(Directories.deleted);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("保存数据时发生错误。\n详细信息：" + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            try
+            {
+                DirectoryInfo directoryInfo = new DirectoryInfo(Directories.deleted);
                 foreach (FileInfo file in directoryInfo.GetFiles())
                 {
                     file.Delete();
@@ -173,7 +186,14 @@ namespace Dorlenia
                     xs.Serialize(sw, mailInfoItem);
                     sw.Close();
                 }
-                directoryInfo = new DirectoryInfo(Directories.account);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("保存数据时发生错误。\n详细信息：" + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            try
+            {
+                DirectoryInfo directoryInfo = new DirectoryInfo(Directories.account);
                 foreach (FileInfo file in directoryInfo.GetFiles())
                 {
                     file.Delete();
@@ -186,7 +206,14 @@ namespace Dorlenia
                     xs.Serialize(sw, accountInfoItem);
                     sw.Close();
                 }
-                directoryInfo = new DirectoryInfo(Directories.contact);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("保存数据时发生错误。\n详细信息：" + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            try
+            {
+                DirectoryInfo directoryInfo = new DirectoryInfo(Directories.contact);
                 foreach (FileInfo file in directoryInfo.GetFiles())
                 {
                     file.Delete();
@@ -200,8 +227,9 @@ namespace Dorlenia
                     sw.Close();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("保存数据时发生错误。\n详细信息：" + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
@@ -469,7 +497,7 @@ namespace Dorlenia
                     this.listViewFinished.Items.Add(new ListViewItem(new string[] { item.filePath, item.to, item.folderName, item.fileDescription }, Uri.IsWellFormedUriString(item.filePath, UriKind.Absolute) ? this.listViewFinished.Groups[1] : this.listViewFinished.Groups[0]));
                 };
             }
-            else
+            else if (this.tabControlMain.SelectedTab == this.tabPageDeleted)
             {
                 this.listViewDeleted.Items.Clear();
                 foreach (MailInfo item in Lists.deleted)

@@ -79,6 +79,25 @@ namespace Dorlenia.Tests
         }
 
         [Fact]
+        public void AListThatCannotBeSavedIsReportedAndTheOthersAreSaved()
+        {
+            Lists.deleted.Add(new MailInfo("b@localhost", "gone", "/tmp/b.txt", "d"));
+            Directory.Delete(Ui.Folder + "Queue", true);
+            File.WriteAllText(Ui.Folder + "Queue", "x");
+            try
+            {
+                Ui.Run(() => Ui.Click(main, "toolStripMenuItemExit"));
+
+                Assert.StartsWith("保存数据时发生错误。", Ui.Messages.Single());
+                foreach (string folder in new[] { "Deleted", "Account" }) Assert.True(File.Exists(file(folder)), folder);
+            }
+            finally
+            {
+                File.Delete(Ui.Folder + "Queue");
+            }
+        }
+
+        [Fact]
         public void TrayShowsAndHidesAndMinimizingHides()
         {
             Ui.Click(main, "toolStripMenuItemShowOrHide");
@@ -123,7 +142,7 @@ namespace Dorlenia.Tests
         public void SameVersionIsTheLatest()
         {
             Environment.SetEnvironmentVariable("MONO_BROWSER_ENGINE", "webkit");
-            File.WriteAllText(Servers.Files + "Update.xml", "<UpdateInfo><latestVersion>" + Application.ProductVersion + "</latestVersion></UpdateInfo>");
+            File.WriteAllText(Servers.Files + "Update.xml", "<UpdateInfo><latestVersion>" + typeof(FormMain).Assembly.GetName().Version + "</latestVersion></UpdateInfo>");
             Settings.Default["UpdateAddress"] = "http://localhost:8766/Update.xml";
             Ui.Run(() => Ui.Click(main, "toolStripMenuItemCheckForUpdatesM"), f =>
             {

@@ -53,15 +53,19 @@ namespace Dorlenia.Tests
                 DataObject data = new DataObject(DataFormats.FileDrop, new[] { "/tmp/a.txt", "/tmp/b.txt" });
                 Ui.Call(f, "listBoxFileList_DragDrop", files, new DragEventArgs(data, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link));
                 Ui.Click(f, "toolStripButtonSelectAll");
+                // 根文件夹旁边不能创建压缩文件
+                Ui.Get<FolderBrowserDialog>(f, "folderBrowserDialogAdd").SelectedPath = "/";
+                Ui.Run(() => Ui.Click(f, "toolStripMenuItemAddFolderC"), Ui.Ok);
                 Ui.Run(() => Ui.Click(f, "buttonSending"));
                 Ui.Get<ComboBox>(f, "comboBoxTo").Text = "you@localhost<You";
                 Ui.Run(() => Ui.Click(f, "buttonSending"));
                 Ui.Get<ComboBox>(f, "comboBoxTo").Text = "you@localhost<You>";
                 Ui.Get<TextBox>(f, "textBoxFolderName").Text = "later";
+                Assert.False(Control.IsMnemonic('S', Ui.Get<Button>(f, "buttonSendLater").Text));
                 Ui.Click(f, "buttonSendLater");
             });
 
-            Assert.Equal(new[] { "请输入收件人地址。", "输入的收件人地址有错误。" }, Ui.Messages);
+            Assert.Equal(new[] { "文件夹 / 是根文件夹，不能在它旁边创建压缩文件。", "请输入收件人地址。", "输入的收件人地址有错误。" }, Ui.Messages);
             Assert.Equal(new[] { "/tmp/b.txt", "/tmp/a.txt" }, items.Select(i => i.Path).OrderByDescending(p => p));
             Assert.All(items, i => Assert.Equal(MailStatus.Stop, i.Status));
             Assert.Equal("you@localhost<You>", Settings.Default.To);
@@ -188,6 +192,15 @@ namespace Dorlenia.Tests
             Assert.Equal(new[] { "again", "edited" }, items.Select(i => i.Folder));
             Assert.Equal("http://localhost:8766/big.bin", items[1].Path);
             Assert.Equal(MailStatus.Stop, items[1].Status);
+
+            // 从已删除列表重新发送选中的两项（没有口令，两项都留在队列中）
+            Lists.deleted.Add(new MailInfo("c@localhost", "d1", "/tmp/d1.txt", "d"));
+            Lists.deleted.Add(new MailInfo("d@localhost", "d2", "/tmp/d2.txt", "d"));
+            Ui.Get<TextBox>(main, "textBoxPassword").Text = "";
+            tabs.SelectedTab = Ui.Get<TabPage>(main, "tabPageDeleted");
+            select(Ui.Get<ListView>(main, "listViewDeleted"), 0, 1);
+            Ui.Run(() => Ui.Click(main, "toolStripMenuItemResend"));
+            Assert.Equal(new[] { "again", "edited", "d1", "d2" }, items.Select(i => i.Folder));
         }
     }
 }
