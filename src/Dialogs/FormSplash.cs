@@ -33,6 +33,7 @@ namespace Dorlenia.Dialogs
             Directories.account = Directories.current + Settings.Default.AccountFolder + System.IO.Path.DirectorySeparatorChar;
             Directories.contact = Directories.current + Settings.Default.ContactFolder + System.IO.Path.DirectorySeparatorChar;
 
+            Exception creationError = null;
             try
             {
                 if (!Directory.Exists(Directories.download))
@@ -65,10 +66,12 @@ namespace Dorlenia.Dialogs
                     Directory.CreateDirectory(Directories.contact);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                // 其余文件夹照常载入，最后报告这个错误
+                creationError = ex;
             }
-            int length = Directory.GetFiles(Directories.finished).Length + Directory.GetFiles(Directories.deleted).Length + Directory.GetFiles(Directories.account).Length + Directory.GetFiles(Directories.contact).Length + Directory.GetFiles(Directories.queue).Length;
+            int length = numbered(new DirectoryInfo(Directories.finished)).Length + numbered(new DirectoryInfo(Directories.deleted)).Length + numbered(new DirectoryInfo(Directories.account)).Length + numbered(new DirectoryInfo(Directories.contact)).Length + numbered(new DirectoryInfo(Directories.queue)).Length;
             int count = 0;
             DirectoryInfo info = new DirectoryInfo(Directories.finished);
             foreach (FileInfo info2 in numbered(info))
@@ -156,13 +159,21 @@ namespace Dorlenia.Dialogs
                 {
                 }
             }
+            if (creationError != null)
+            {
+                throw creationError;
+            }
         }
 
         /// <summary>
-        /// 按文件名中的序号（0, 1, 2, … 10, 11）排列文件夹中的文件，即退出时写入的顺序
+        /// 按文件名中的序号（0, 1, 2, … 10, 11）排列文件夹中的文件，即退出时写入的顺序；没能创建的文件夹没有文件
         /// </summary>
         private static FileInfo[] numbered(DirectoryInfo directory)
         {
+            if (!directory.Exists)
+            {
+                return new FileInfo[0];
+            }
             FileInfo[] files = directory.GetFiles();
             Array.Sort(files, (a, b) => a.Name.Length != b.Name.Length ? a.Name.Length - b.Name.Length : string.CompareOrdinal(a.Name, b.Name));
             return files;
@@ -177,6 +188,8 @@ namespace Dorlenia.Dialogs
         {
             if (e.Error != null)
             {
+                // 启动画面总在最前，先取消，消息框才不被它挡住
+                base.TopMost = false;
                 MessageBox.Show("载入数据时发生错误。\n详细信息：" + e.Error.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             base.Close();

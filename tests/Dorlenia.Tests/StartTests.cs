@@ -66,15 +66,16 @@ namespace Dorlenia.Tests
         }
 
         [Fact]
-        public void AFolderThatCannotBeMadeIsReported()
+        public void AFolderThatCannotBeMadeIsReportedAndTheOthersAreLoaded()
         {
+            save("Account", new AccountInfo("home", "me@localhost", "localhost", 2526));
             File.WriteAllText(Ui.Folder + "Queue", "x");
             try
             {
-                FormMain main = Ui.StartMain(Ui.Ok, Ui.Ok, f => Ui.Click(f, "buttonCancel"));
+                FormMain main = Ui.StartMain();
 
-                Assert.StartsWith("载入数据时发生错误。", Ui.Messages[0]);
-                Assert.Contains("欢迎使用", Ui.Messages[1]);
+                Assert.StartsWith("载入数据时发生错误。", Ui.Messages.Single());
+                Assert.Equal("home", ((AccountInfo)Lists.account[0]).name);
                 Ui.Dispose(main);
             }
             finally
