@@ -74,15 +74,15 @@ namespace Dorlenia.Dialogs
             int length = numbered(new DirectoryInfo(Directories.finished)).Length + numbered(new DirectoryInfo(Directories.deleted)).Length + numbered(new DirectoryInfo(Directories.account)).Length + numbered(new DirectoryInfo(Directories.contact)).Length + numbered(new DirectoryInfo(Directories.queue)).Length;
             int count = 0;
             DirectoryInfo info = new DirectoryInfo(Directories.finished);
-            foreach (FileInfo info2 in numbered(info))
+            foreach (FileInfo file in numbered(info))
             {
                 try
                 {
-                    using (FileStream stream = new FileStream(info2.FullName, FileMode.Open))
+                    using (FileStream stream = new FileStream(file.FullName, FileMode.Open))
                     {
                         XmlSerializer serializer = new XmlSerializer(typeof(MailInfo));
-                        MailInfo info3 = (MailInfo)serializer.Deserialize((Stream)stream);
-                        Lists.finished.Add(info3);
+                        MailInfo mailInfo = (MailInfo)serializer.Deserialize(stream);
+                        Lists.finished.Add(mailInfo);
                         this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
                     }
                 }
@@ -92,15 +92,15 @@ namespace Dorlenia.Dialogs
             }
            
             info = new DirectoryInfo(Directories.deleted);
-            foreach (FileInfo info4 in numbered(info))
+            foreach (FileInfo file in numbered(info))
             {
                 try
                 {
-                    using (FileStream stream2 = new FileStream(info4.FullName, FileMode.Open))
+                    using (FileStream stream = new FileStream(file.FullName, FileMode.Open))
                     {
-                        XmlSerializer serializer2 = new XmlSerializer(typeof(MailInfo));
-                        MailInfo info5 = (MailInfo)serializer2.Deserialize((Stream)stream2);
-                        Lists.deleted.Add(info5);
+                        XmlSerializer serializer = new XmlSerializer(typeof(MailInfo));
+                        MailInfo mailInfo = (MailInfo)serializer.Deserialize(stream);
+                        Lists.deleted.Add(mailInfo);
                         this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
                     }
                 }
@@ -109,15 +109,15 @@ namespace Dorlenia.Dialogs
                 }
             }
             info = new DirectoryInfo(Directories.account);
-            foreach (FileInfo info6 in numbered(info))
+            foreach (FileInfo file in numbered(info))
             {
                 try
                 {
-                    using (FileStream stream3 = new FileStream(info6.FullName, FileMode.Open))
+                    using (FileStream stream = new FileStream(file.FullName, FileMode.Open))
                     {
-                        XmlSerializer serializer3 = new XmlSerializer(typeof(AccountInfo));
-                        AccountInfo info7 = (AccountInfo)serializer3.Deserialize(stream3);
-                        Lists.account.Add(info7);
+                        XmlSerializer serializer = new XmlSerializer(typeof(AccountInfo));
+                        AccountInfo accountInfo = (AccountInfo)serializer.Deserialize(stream);
+                        Lists.account.Add(accountInfo);
                         this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
                     }
                 }
@@ -126,15 +126,15 @@ namespace Dorlenia.Dialogs
                 }
             }
             info = new DirectoryInfo(Directories.contact);
-            foreach (FileInfo info8 in numbered(info))
+            foreach (FileInfo file in numbered(info))
             {
                 try
                 {
-                    using (FileStream stream4 = new FileStream(info8.FullName, FileMode.Open))
+                    using (FileStream stream = new FileStream(file.FullName, FileMode.Open))
                     {
-                        XmlSerializer serializer4 = new XmlSerializer(typeof(ContactInfo));
-                        ContactInfo info9 = (ContactInfo)serializer4.Deserialize((Stream)stream4);
-                        Lists.contact.Add(info9);
+                        XmlSerializer serializer = new XmlSerializer(typeof(ContactInfo));
+                        ContactInfo contactInfo = (ContactInfo)serializer.Deserialize(stream);
+                        Lists.contact.Add(contactInfo);
                         this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
                     }
                 }
@@ -143,15 +143,15 @@ namespace Dorlenia.Dialogs
                 }
             }
             info = new DirectoryInfo(Directories.queue);
-            foreach (FileInfo info10 in numbered(info))
+            foreach (FileInfo file in numbered(info))
             {
                 try
                 {
-                    using (FileStream stream5 = new FileStream(info10.FullName, FileMode.Open))
+                    using (FileStream stream = new FileStream(file.FullName, FileMode.Open))
                     {
-                        XmlSerializer serializer5 = new XmlSerializer(typeof(MailItemInfo));
-                        MailItemInfo info11 = (MailItemInfo)serializer5.Deserialize(stream5);
-                        queue.Add(info11);
+                        XmlSerializer serializer = new XmlSerializer(typeof(MailItemInfo));
+                        MailItemInfo mailItemInfo = (MailItemInfo)serializer.Deserialize(stream);
+                        queue.Add(mailItemInfo);
                         this.backgroundWorkerLoading.ReportProgress(++count * 100 / length);
                     }
                 }
@@ -189,10 +189,10 @@ namespace Dorlenia.Dialogs
             if (e.Error != null)
             {
                 // 启动画面总在最前，先取消，消息框才不被它挡住
-                base.TopMost = false;
+                TopMost = false;
                 MessageBox.Show("载入数据时发生错误。\n详细信息：" + e.Error.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            base.Close();
+            Close();
         }
 
         private void FormSplash_Load(object sender, EventArgs e)
