@@ -33,20 +33,19 @@ namespace Dorlenia.Dialogs
             try
             {
                 if (e.Error != null) throw e.Error;
-                using (Stream serializationStream = new FileStream(Directories.current + Settings.Default.UpdateFileName, FileMode.Open))
+                using (Stream stream = new FileStream(Directories.current + Settings.Default.UpdateFileName, FileMode.Open))
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(UpdateInfo));
                     XmlReaderSettings readerSettings = new XmlReaderSettings();
                     readerSettings.DtdProcessing = DtdProcessing.Ignore;
                     readerSettings.XmlResolver = null;
-                    XmlReader reader = XmlReader.Create(serializationStream, readerSettings);
+                    XmlReader reader = XmlReader.Create(stream, readerSettings);
                     this.info = (UpdateInfo)serializer.Deserialize(reader);
                 }
                 // 与程序集的版本按各段数值比较
                 if (new Version(this.info.latestVersion).CompareTo(GetType().Assembly.GetName().Version) > 0)
                 {
-                    string text = "发现新版本：" + this.info.latestVersion + "\n\n" + this.info.description + "\n\n是否立即升级？";
-                    if (MessageBox.Show(text, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    if (MessageBox.Show("发现新版本：" + this.info.latestVersion + "\n\n" + this.info.description + "\n\n是否立即升级？", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         this.downloadClient.DownloadProgressChanged -= new DownloadProgressChangedEventHandler(this.downloadClient_Info_DownloadProgressChanged);
                         this.downloadClient.DownloadFileCompleted -= new AsyncCompletedEventHandler(this.downloadClient_Info_DownloadFileCompleted);
@@ -77,7 +76,7 @@ namespace Dorlenia.Dialogs
             }
             catch (Exception exception)
             {
-                MessageBox.Show("获得更新信息时发生错误。\n详细信息：" + exception.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("获得更新信息时发生错误。\n详细信息：" + exception.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.labelStatus.Text = "获得更新信息时发生错误";
                 this.progressBarStatus.Value = 0;
             }
@@ -91,13 +90,12 @@ namespace Dorlenia.Dialogs
                 try
                 {
                     if (e.Error != null) throw e.Error;
-                    ProcessStartInfo startInfo = new ProcessStartInfo(Directories.current + Settings.Default.UpdateSetupName);
-                    Process.Start(startInfo);
+                    Process.Start(Directories.current + Settings.Default.UpdateSetupName);
                     this.DialogResult = DialogResult.Abort;
                 }
                 catch (Exception exception)
                 {
-                    MessageBox.Show("下载更新程序时发生错误。\n详细信息：" + exception.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("下载更新程序时发生错误。\n详细信息：" + exception.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     this.labelStatus.Text = "下载更新程序时发生错误";
                     this.progressBarStatus.Value = 0;
                 }
@@ -113,7 +111,7 @@ namespace Dorlenia.Dialogs
             }
             catch (Exception exception)
             {
-                MessageBox.Show("获得更新信息时发生错误。\n详细信息：" + exception.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("获得更新信息时发生错误。\n详细信息：" + exception.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.labelStatus.Text = "获得更新信息时发生错误";
                 this.progressBarStatus.Value = 0;
             }
@@ -128,7 +126,7 @@ namespace Dorlenia.Dialogs
             }
             catch (Exception exception)
             {
-                MessageBox.Show("下载更新程序时发生错误。\n详细信息：" + exception.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("下载更新程序时发生错误。\n详细信息：" + exception.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.labelStatus.Text = "下载更新程序时发生错误";
                 this.progressBarStatus.Value = 0;
             }

@@ -28,29 +28,29 @@ namespace Dorlenia.Dialogs
         private void timerHide_Tick(object sender, EventArgs e)
         {
             // 高度不再减小（减到0，或到了窗口的最小高度）时关闭
-            int height = base.Height;
-            base.Height -= 10;
-            if (base.Height < height)
+            int height = Height;
+            Height -= 10;
+            if (Height < height)
             {
-                base.Location = new Point(base.Location.X, base.Location.Y + 10);
+                Location = new Point(Location.X, Location.Y + 10);
             }
             else
             {
                 this.timerHide.Enabled = false;
-                base.Close();
+                Close();
             }
         }
 
         private void timerShow_Tick(object sender, EventArgs e)
         {
-            if (base.Height < 100)
+            if (Height < 100)
             {
-                base.Height += 10;
-                base.Location = new Point(base.Location.X, base.Location.Y - 10);
+                Height += 10;
+                Location = new Point(Location.X, Location.Y - 10);
             }
             else
             {
-                base.Height = 100;
+                Height = 100;
                 this.timerShow.Enabled = false;
                 this.timerStay.Enabled = true;
             }
@@ -64,9 +64,8 @@ namespace Dorlenia.Dialogs
 
         private void FormMessage_Load(object sender, EventArgs e)
         {
-            Screen[] allScreens = Screen.AllScreens;
-            Screen screen = allScreens[0];
-            base.Location = new Point(screen.WorkingArea.Right - 200, screen.WorkingArea.Bottom - 25);
+            Screen screen = Screen.AllScreens[0];
+            Location = new Point(screen.WorkingArea.Right - 200, screen.WorkingArea.Bottom - 25);
         }
 
         protected override void Dispose(bool disposing)
