@@ -44,10 +44,10 @@ namespace Dorlenia
             this.toolStripMenuItemCancelSelectAll = new System.Windows.Forms.ToolStripMenuItem();
             this.tabPageDeleted = new System.Windows.Forms.TabPage();
             this.listViewDeleted = new System.Windows.Forms.ListView();
-            this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader2 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader3 = new System.Windows.Forms.ColumnHeader();
-            this.columnHeader4 = new System.Windows.Forms.ColumnHeader();
+            this.columnHeaderDeletedFilePath = new System.Windows.Forms.ColumnHeader();
+            this.columnHeaderDeletedTo = new System.Windows.Forms.ColumnHeader();
+            this.columnHeaderDeletedFolder = new System.Windows.Forms.ColumnHeader();
+            this.columnHeaderDeletedDescription = new System.Windows.Forms.ColumnHeader();
             this.imageListMainTab = new System.Windows.Forms.ImageList(this.components);
             this.toolStripHistory = new System.Windows.Forms.ToolStrip();
             this.toolStripDropDownButtonResend = new System.Windows.Forms.ToolStripDropDownButton();
@@ -322,10 +322,10 @@ namespace Dorlenia
             // listViewDeleted
             // 
             this.listViewDeleted.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.columnHeader1,
-            this.columnHeader2,
-            this.columnHeader3,
-            this.columnHeader4});
+            this.columnHeaderDeletedFilePath,
+            this.columnHeaderDeletedTo,
+            this.columnHeaderDeletedFolder,
+            this.columnHeaderDeletedDescription});
             this.listViewDeleted.ContextMenuStrip = this.contextMenuStripHistory;
             this.listViewDeleted.Dock = System.Windows.Forms.DockStyle.Fill;
             listViewGroup3.Header = "本地文件";
@@ -342,24 +342,24 @@ namespace Dorlenia
             this.listViewDeleted.UseCompatibleStateImageBehavior = false;
             this.listViewDeleted.View = System.Windows.Forms.View.Details;
             // 
-            // columnHeader1
+            // columnHeaderDeletedFilePath
             // 
-            this.columnHeader1.Text = "文件位置";
-            this.columnHeader1.Width = 200;
+            this.columnHeaderDeletedFilePath.Text = "文件位置";
+            this.columnHeaderDeletedFilePath.Width = 200;
             // 
-            // columnHeader2
+            // columnHeaderDeletedTo
             // 
-            this.columnHeader2.Text = "收件人";
-            this.columnHeader2.Width = 100;
+            this.columnHeaderDeletedTo.Text = "收件人";
+            this.columnHeaderDeletedTo.Width = 100;
             // 
-            // columnHeader3
+            // columnHeaderDeletedFolder
             // 
-            this.columnHeader3.Text = "文件集";
+            this.columnHeaderDeletedFolder.Text = "文件集";
             // 
-            // columnHeader4
+            // columnHeaderDeletedDescription
             // 
-            this.columnHeader4.Text = "文件描述";
-            this.columnHeader4.Width = 300;
+            this.columnHeaderDeletedDescription.Text = "文件描述";
+            this.columnHeaderDeletedDescription.Width = 300;
             // 
             // imageListMainTab
             // 
@@ -1050,10 +1050,10 @@ namespace Dorlenia
         private System.Windows.Forms.ColumnHeader columnHeaderFolder;
         private System.Windows.Forms.ColumnHeader columnHeaderDescription;
         private System.Windows.Forms.ListView listViewDeleted;
-        private System.Windows.Forms.ColumnHeader columnHeader1;
-        private System.Windows.Forms.ColumnHeader columnHeader2;
-        private System.Windows.Forms.ColumnHeader columnHeader3;
-        private System.Windows.Forms.ColumnHeader columnHeader4;
+        private System.Windows.Forms.ColumnHeader columnHeaderDeletedFilePath;
+        private System.Windows.Forms.ColumnHeader columnHeaderDeletedTo;
+        private System.Windows.Forms.ColumnHeader columnHeaderDeletedFolder;
+        private System.Windows.Forms.ColumnHeader columnHeaderDeletedDescription;
         private System.Windows.Forms.ToolStrip toolStripHistory;
         private System.Windows.Forms.ToolStripDropDownButton toolStripDropDownButtonResend;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemResend;

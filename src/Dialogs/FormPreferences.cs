@@ -38,12 +38,9 @@ namespace Dorlenia.Dialogs
         private ToolStripButton toolStripButtonClearAccounts;
         private TabPage tabPageWatch;
         private CheckBox checkBoxWatch;
-        private GroupBox groupBox1;
+        private GroupBox groupBoxWatchingFileDescription;
         private TextBox textBoxWatchingFileDescription;
         private Label labelWatchingTo;
-        private Label labelWatchingFileDescription;
-        private Label labelWatchingFileName;
-        private TextBox textBoxWatchingFileName;
         private Label labelWatchingFolder;
         private TextBox textBoxWatchingFolder;
         private Button buttonWatchingFolder;
@@ -60,8 +57,7 @@ namespace Dorlenia.Dialogs
         private LinkLabel linkLabelWatchingMailDefault;
         private Panel panelMailCustom;
         private TextBox textBoxWatchingFolderName;
-        private Label label1;
-        private Label label2;
+        private Label labelWatchingFolderName;
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -104,12 +100,12 @@ namespace Dorlenia.Dialogs
             this.panelWatch = new System.Windows.Forms.Panel();
             this.groupBoxWatchingMainProperties = new System.Windows.Forms.GroupBox();
             this.panelMailCustom = new System.Windows.Forms.Panel();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.groupBoxWatchingFileDescription = new System.Windows.Forms.GroupBox();
             this.textBoxWatchingFileDescription = new System.Windows.Forms.TextBox();
             this.comboBoxWatchingTo = new System.Windows.Forms.ComboBox();
             this.textBoxWatchingFolderName = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
+            this.labelWatchingTo = new System.Windows.Forms.Label();
+            this.labelWatchingFolderName = new System.Windows.Forms.Label();
             this.linkLabelWatchingMailDefault = new System.Windows.Forms.LinkLabel();
             this.radioButtonWatchingMailCustom = new System.Windows.Forms.RadioButton();
             this.radioButtonWatchingMailDefault = new System.Windows.Forms.RadioButton();
@@ -133,7 +129,7 @@ namespace Dorlenia.Dialogs
             this.panelWatch.SuspendLayout();
             this.groupBoxWatchingMainProperties.SuspendLayout();
             this.panelMailCustom.SuspendLayout();
-            this.groupBox1.SuspendLayout();
+            this.groupBoxWatchingFileDescription.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownDelay)).BeginInit();
             this.SuspendLayout();
             // 
@@ -370,11 +366,11 @@ namespace Dorlenia.Dialogs
             // 
             // panelMailCustom
             // 
-            this.panelMailCustom.Controls.Add(this.groupBox1);
+            this.panelMailCustom.Controls.Add(this.groupBoxWatchingFileDescription);
             this.panelMailCustom.Controls.Add(this.comboBoxWatchingTo);
             this.panelMailCustom.Controls.Add(this.textBoxWatchingFolderName);
-            this.panelMailCustom.Controls.Add(this.label1);
-            this.panelMailCustom.Controls.Add(this.label2);
+            this.panelMailCustom.Controls.Add(this.labelWatchingTo);
+            this.panelMailCustom.Controls.Add(this.labelWatchingFolderName);
             this.panelMailCustom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelMailCustom.Enabled = false;
             this.panelMailCustom.Location = new System.Drawing.Point(3, 64);
@@ -382,15 +378,15 @@ namespace Dorlenia.Dialogs
             this.panelMailCustom.Size = new System.Drawing.Size(263, 173);
             this.panelMailCustom.TabIndex = 3;
             // 
-            // groupBox1
+            // groupBoxWatchingFileDescription
             // 
-            this.groupBox1.Controls.Add(this.textBoxWatchingFileDescription);
-            this.groupBox1.Location = new System.Drawing.Point(5, 59);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(255, 111);
-            this.groupBox1.TabIndex = 22;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "文件说明";
+            this.groupBoxWatchingFileDescription.Controls.Add(this.textBoxWatchingFileDescription);
+            this.groupBoxWatchingFileDescription.Location = new System.Drawing.Point(5, 59);
+            this.groupBoxWatchingFileDescription.Name = "groupBoxWatchingFileDescription";
+            this.groupBoxWatchingFileDescription.Size = new System.Drawing.Size(255, 111);
+            this.groupBoxWatchingFileDescription.TabIndex = 22;
+            this.groupBoxWatchingFileDescription.TabStop = false;
+            this.groupBoxWatchingFileDescription.Text = "文件说明";
             // 
             // textBoxWatchingFileDescription
             // 
@@ -421,23 +417,23 @@ namespace Dorlenia.Dialogs
             this.textBoxWatchingFolderName.Size = new System.Drawing.Size(198, 21);
             this.textBoxWatchingFolderName.TabIndex = 12;
             // 
-            // label1
+            // labelWatchingTo
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(3, 9);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(41, 12);
-            this.label1.TabIndex = 18;
-            this.label1.Text = "收件人";
+            this.labelWatchingTo.AutoSize = true;
+            this.labelWatchingTo.Location = new System.Drawing.Point(3, 9);
+            this.labelWatchingTo.Name = "labelWatchingTo";
+            this.labelWatchingTo.Size = new System.Drawing.Size(41, 12);
+            this.labelWatchingTo.TabIndex = 18;
+            this.labelWatchingTo.Text = "收件人";
             // 
-            // label2
+            // labelWatchingFolderName
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(3, 38);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(53, 12);
-            this.label2.TabIndex = 19;
-            this.label2.Text = "文件集名";
+            this.labelWatchingFolderName.AutoSize = true;
+            this.labelWatchingFolderName.Location = new System.Drawing.Point(3, 38);
+            this.labelWatchingFolderName.Name = "labelWatchingFolderName";
+            this.labelWatchingFolderName.Size = new System.Drawing.Size(53, 12);
+            this.labelWatchingFolderName.TabIndex = 19;
+            this.labelWatchingFolderName.Text = "文件集名";
             // 
             // linkLabelWatchingMailDefault
             // 
@@ -581,8 +577,8 @@ namespace Dorlenia.Dialogs
             this.groupBoxWatchingMainProperties.PerformLayout();
             this.panelMailCustom.ResumeLayout(false);
             this.panelMailCustom.PerformLayout();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
+            this.groupBoxWatchingFileDescription.ResumeLayout(false);
+            this.groupBoxWatchingFileDescription.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownDelay)).EndInit();
             this.ResumeLayout(false);
 
