@@ -355,8 +355,7 @@ namespace Dorlenia
         #region private void toolStripButtonClear_Click(object sender, EventArgs e)
         private void toolStripButtonClear_Click(object sender, EventArgs e)
         {
-            DialogResult dialogResult = MessageBox.Show("确实要清空邮件列表吗？", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (dialogResult == DialogResult.Yes)
+            if (MessageBox.Show("确实要清空邮件列表吗？", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // Items are stopped before being moved, so none keeps running after its control is
                 // removed from the panel.

@@ -118,10 +118,9 @@ namespace Dorlenia.Controls
 
         private void textBoxName_Validating(object sender, CancelEventArgs e)
         {
-            string message = "请输入联系人姓名";
             if (this.textBoxName.Text == "")
             {
-                this.errorProviderNotice.SetError(this.textBoxName, message);
+                this.errorProviderNotice.SetError(this.textBoxName, "请输入联系人姓名");
             }
         }
     }

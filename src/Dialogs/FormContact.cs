@@ -33,9 +33,8 @@ namespace Dorlenia.Dialogs
             bool allRight = true;
             ArrayList list = new ArrayList(flowLayoutPanelContacts.Controls.Count);
             // 检查所有联系人，姓名重复的保留第一个，其后的均标记为重复
-            foreach (Object o in flowLayoutPanelContacts.Controls)
+            foreach (ContactItem item in flowLayoutPanelContacts.Controls)
             {
-                ContactItem item = (ContactItem)o;
                 if (!item.Finished) allRight = false;
 
                 if (list.Contains(item.info.name))
@@ -54,9 +53,9 @@ namespace Dorlenia.Dialogs
                 return;
             }
             Lists.contact.Clear();
-            foreach (Object o in flowLayoutPanelContacts.Controls)
+            foreach (ContactItem item in flowLayoutPanelContacts.Controls)
             {
-                Lists.contact.Add(((ContactItem)o).info);
+                Lists.contact.Add(item.info);
             }
             Close();
         }

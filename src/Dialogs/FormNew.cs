@@ -232,8 +232,7 @@ namespace Dorlenia.Dialogs
 
         private void linkLabelSMTP_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            FormPreferences fp = new FormPreferences();
-            fp.ShowDialog();
+            new FormPreferences().ShowDialog();
         }
 
         private void listBoxFileList_DragDrop(object sender, DragEventArgs e)

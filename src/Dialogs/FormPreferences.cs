@@ -633,9 +633,8 @@ namespace Dorlenia.Dialogs
             // Every item is visited before returning, so all unfinished and duplicate accounts are
             // marked at once. For duplicate names, the first occurrence is kept and each later one
             // is marked by setRepeat.
-            foreach (Object o in flowLayoutPanelAccounts.Controls)
+            foreach (AccountItem item in flowLayoutPanelAccounts.Controls)
             {
-                AccountItem item = (AccountItem)o;
                 if (!item.Finished) allRight = false;
 
                 if ( list.Contains(item.info.name) ){
@@ -783,9 +782,9 @@ namespace Dorlenia.Dialogs
             // The account list is rebuilt in panel order. This replaces the previous contents,
             // including any accounts removed with Clear.
             Lists.account.Clear();
-            foreach (Object o in flowLayoutPanelAccounts.Controls)
+            foreach (AccountItem item in flowLayoutPanelAccounts.Controls)
             {
-                Lists.account.Add(((AccountItem)o).info);
+                Lists.account.Add(item.info);
             }
             // CurrentAccount is -1 when there are no accounts. Otherwise, -1 or a value past the
             // last account falls back to the first account, 0.

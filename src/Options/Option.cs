@@ -7,8 +7,7 @@ using Microsoft.Win32;
 namespace Dorlenia.Options
 {
 	/// <summary>
-	/// Holds a process-wide value shared through a static field; it starts empty until something
-	/// assigns it.
+	/// 登入口令：主窗体口令框中输入的口令，发送邮件时使用
 	/// </summary>
 	internal class Password
 	{
